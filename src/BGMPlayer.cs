@@ -1,0 +1,44 @@
+using UnityEngine;
+using System.Collections.Generic;
+
+public class BGMPlayer : MonoBehaviour
+{
+	public List<AudioClip> BGMList = new List<AudioClip>();
+	AudioSource ASorece = null;
+	int CurrentIndex = -1;
+
+	void Awake()
+	{
+		ASorece = GetComponent<AudioSource>();
+		ASorece.mute = PlayerManager.PlayerAsset.IsMuteBGM;
+	}
+	
+	void Start ()
+	{
+		PlayBGM();
+	}
+	
+	void PlayBGM ()
+	{
+		// scene에 지정된 bgm sound를 재생한다.
+		// play loop is infinity.
+
+		CurrentIndex++;
+		// Wraps to the first clip; an empty list would throw on the index below.
+		if (CurrentIndex >= BGMList.Count)
+			CurrentIndex = 0;
+
+		AudioClip audio_clip = BGMList[CurrentIndex];
+		ASorece.clip = audio_clip;
+		ASorece.Play();
+
+		// Schedules the next track by clip length, so the list plays in order and repeats.
+		Invoke("PlayBGM", audio_clip.length);
+	}
+
+	public void SetMute(bool is_mute)
+	{
+		// Muting via volume here is separate from the mute flag set in Awake.
+		ASorece.volume = is_mute ? 0f : 1f;
+	}
+}

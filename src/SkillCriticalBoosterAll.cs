@@ -1,0 +1,56 @@
+using UnityEngine;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using GoogleFu;
+
+/// <summary>
+/// Gives every living, non-copy friendly unit its own single-unit critical booster at this skill's
+/// level.
+/// </summary>
+public class SkillCriticalBoosterAll : SkillBase {
+
+	MFSkillCriticalBoosterAllRow Row;
+
+	public SkillCriticalBoosterAll ()
+	{		
+	}
+
+	public override string _skillName { get { return Row._name; } }
+	protected override float _skillDelay { get { return Row._delay; } }
+
+	//===========================================================
+	protected override bool OnInitialized(IGoogleFuDB db, int skill_level) {
+		if (!(db is MFSkillCriticalBoosterAll)) return false;
+		Row = (db as MFSkillCriticalBoosterAll).Rows.Find (e=>e._level == skill_level);
+		return Row != null;
+	}
+
+	//===========================================================
+	protected override IEnumerator OnExecute() {
+		yield return 0;
+
+		// The list is copied first, so units added while the buffs attach are not visited.
+		var units = UnitManager.instance.UnitList.Where(e=>e.Team == MFDefine.TEAM.FRIEND && e.IsCopy == false && !e.IsDead).ToList();
+		foreach(var unit in units)
+		{
+			var u = unit as Unit;
+			if(u == null) continue;
+			// The attached booster reads its own table by this level, so both tables need a row
+			// for each level.
+			u.AttachInstanceSkillComponent(MFDefine.SKILLS.CRITICAL_BOOSTER.ToString(), Row._level);
+		}
+
+		// The message shows the single-unit table's values, and it is skipped when that table has
+		// no row for this level.
+		var Table = MFSkillCriticalBooster.Instance.Rows.Find(e=>e._level == Row._level);
+		if(Table != null)
+		{
+			UIContentMain ui = UiForm.GetUI (MFDefine.UI_CONTENT_TYPE.MAIN) as UIContentMain;
+			if(ui != null){
+				ui.AddGuideMessage( MFUtil.Translation("GUIDE_CRITICAL_BOOSTER_ALL", (Table._level).ToString() , Table._addprobability.ToString("N0")), 3f, UIContentMain.GUIDE_MESSAGE_OPTION.SHOW_NOW );
+			}
+		}
+	}
+
+}
