@@ -3,7 +3,7 @@ using System.Collections;
 using GoogleFu;
 
 using UnityEngine;
-using MFDefine;
+using static MFDefine;
 
 public class DataLoader : MonoBehaviour
 {

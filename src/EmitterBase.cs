@@ -144,7 +144,7 @@ public abstract class EmitterBase : MonoBehaviour
     FireNow(1, 0);
   }
 
-  public void FireNow(int fire_count, float fire_delay)
+  public void FireNow(int fire_count, float fire_delay = 0f)
   {
     StartCoroutine(CFireNow(fire_count, fire_delay));
   }

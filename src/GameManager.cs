@@ -2,7 +2,7 @@ using System.Collections;
 using System.Linq;
 using System.Collections.Generic;
 using UnityEngine;
-using MFDefine;
+using static MFDefine;
 
 public class GameManager : MonoBehaviour
 {

@@ -1,5 +1,4 @@
 using UnityEngine;
-using MFDefine;
 
 public class KnightSwordBullet : MissileBullet
 {

@@ -1,4 +1,3 @@
-using Codes.RenbeTix;
 using System;
 using System.Collections;
 using System.IO;

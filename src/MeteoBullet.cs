@@ -1,5 +1,4 @@
 using UnityEngine;
-using MFDefine;
 
 [RequireComponent(typeof(Rigidbody2D))]
 [RequireComponent(typeof(CircleCollider2D))]

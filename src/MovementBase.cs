@@ -210,7 +210,7 @@ public abstract class MovementBase : MonoBehaviour
 	/// Ignored while already taken. The collider stays off until FinishTaken, and any drag is
 	/// released first.
 	/// </summary>
-	public void SetTaken(GameObject catcher, float force, bool from_enemy, CallbackTaken Recv)
+	public void SetTaken(GameObject catcher, float force, bool from_enemy, CallbackTaken Recv = null)
 	{
 		if (Owner.IsUnitState(UnitBase.STATUS.TAKEN) == true)
 			return;
@@ -258,7 +258,7 @@ public abstract class MovementBase : MonoBehaviour
 
 	}
 
-	public void SetGrab(bool is_grab, bool is_multi_selected)
+	public void SetGrab(bool is_grab, bool is_multi_selected = false)
 	{
 		if (Owner.Team != MFDefine.TEAM.FRIEND)
 			return;

@@ -1,7 +1,6 @@
 using System.Collections;
 using GoogleFu;
 using UnityEngine;
-using Effect2D;
 public class SkillCoinBooster : SkillBase {
 
     MFSkillCoinBoosterRow Row;

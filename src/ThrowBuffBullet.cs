@@ -1,6 +1,6 @@
 using UnityEngine;
 using System.Linq;
-using MFDefine;
+using static MFDefine;
 
 public class ThrowBuffBullet : BulletBase, IBuffBullet
 {

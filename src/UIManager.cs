@@ -535,7 +535,7 @@ public class UIManager : MonoBehaviour {
     /// When a popup is already open its message and callbacks are replaced in place. Callbacks are
     /// set before Open so they exist when the popup first appears.
     /// </summary>
-    public void ShowPopupMessage(string msg, CallbackMessageFunc Recv_Yes, CallbackMessageFunc Recv_No)
+    public void ShowPopupMessage(string msg, CallbackMessageFunc Recv_Yes, CallbackMessageFunc Recv_No = null)
     {
         var popup = UiForm.GetUI(MFDefine.UI_CONTENT_TYPE.POPUP_MESSAGE) as UIContentPopupMessage;
 

@@ -596,7 +596,7 @@ public abstract class UnitBase : MonoBehaviour
         return emitter_component;
     }
 
-    public void FireNow(int fire_count, float fire_delay)
+    public void FireNow(int fire_count = 1, float fire_delay = 0f)
     {
         foreach (var emitter in LogicEmitters)
         {
@@ -692,7 +692,7 @@ public abstract class UnitBase : MonoBehaviour
         return MFDefine.TEAM.INVALID;
     }
 
-    public void Damaged(double power, Vector3 hit_point, UnitBase Opponent, bool is_critical)
+    public void Damaged(double power, Vector3 hit_point, UnitBase Opponent = null, bool is_critical = false)
     {
         if (!GameManager.instance.IsBattleMode)
             return;
@@ -991,7 +991,7 @@ public abstract class UnitBase : MonoBehaviour
         }
     }
 
-    public void SetGrab(bool is_grab, bool is_multi_selected)
+    public void SetGrab(bool is_grab, bool is_multi_selected = false)
     {
         // Units that cannot be picked still pass a release on to their movement for friends, so a
         // drag in progress is ended.

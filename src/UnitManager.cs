@@ -816,7 +816,7 @@ public class UnitManager : MonoBehaviour
 	/// <param name="owner"></param>
 	/// <param name="life_time"></param>
 	/// <returns></returns>
-	public UnitBase SpawnCopyUnit(string unit_id, int unit_level, MFDefine.TEAM team, float life_time, UnitBase owner)
+	public UnitBase SpawnCopyUnit(string unit_id, int unit_level, MFDefine.TEAM team, float life_time, UnitBase owner = null)
 	{
 		// Copies skip CheckMutant and keep the given level, and they raise no EventOnUnitSpawned.
 		UnitDescription unit_desc = GetUnitDescByID(unit_id);

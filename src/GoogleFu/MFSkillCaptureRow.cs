@@ -1,0 +1,59 @@
+using UnityEngine;
+using System.Collections.Generic;
+
+namespace GoogleFu
+{
+	/// <summary> One level of the CAPTURE skill (SkillCapture): grabs up to _maxcapturecount foes, _delayatonce seconds apart, stunning each for _stunduration. </summary>
+	[System.Serializable]
+	public class MFSkillCaptureRow : IGoogleFuRow
+	{
+		public string _id;
+		public string _name;
+		public string _description;
+		public string _param1;
+		public string _param2;
+		public int _level;
+		public float _delay;
+		public float _delayatonce;
+		public float _stunduration;
+		public int _maxcapturecount;
+
+		/// <summary> Every cell as text; a list cell holds one entry a line. </summary>
+		public MFSkillCaptureRow(string __id, string __name, string __description, string __param1, string __param2, string __level, string __delay, string __delayatonce, string __stunduration, string __maxcapturecount)
+		{
+			_id = __id.Trim();
+			_name = __name.Trim();
+			_description = __description.Trim();
+			_param1 = __param1.Trim();
+			_param2 = __param2.Trim();
+			if (!int.TryParse(__level, out _level))
+				Debug.LogError("Failed To Convert level string: " + __level + " to int");
+			if (!float.TryParse(__delay, out _delay))
+				Debug.LogError("Failed To Convert delay string: " + __delay + " to float");
+			if (!float.TryParse(__delayatonce, out _delayatonce))
+				Debug.LogError("Failed To Convert delayatonce string: " + __delayatonce + " to float");
+			if (!float.TryParse(__stunduration, out _stunduration))
+				Debug.LogError("Failed To Convert stunduration string: " + __stunduration + " to float");
+			if (!int.TryParse(__maxcapturecount, out _maxcapturecount))
+				Debug.LogError("Failed To Convert maxcapturecount string: " + __maxcapturecount + " to int");
+		}
+
+		public string GetStringData(string colID)
+		{
+			switch (colID.ToLower())
+			{
+			case "id": return _id;
+			case "name": return _name;
+			case "description": return _description;
+			case "param1": return _param1;
+			case "param2": return _param2;
+			case "level": return _level.ToString();
+			case "delay": return _delay.ToString();
+			case "delayatonce": return _delayatonce.ToString();
+			case "stunduration": return _stunduration.ToString();
+			case "maxcapturecount": return _maxcapturecount.ToString();
+			}
+			return string.Empty;
+		}
+	}
+}

@@ -1,0 +1,51 @@
+using UnityEngine;
+using System.Collections.Generic;
+
+namespace GoogleFu
+{
+	/// <summary> One level of the KNIGHT_ATTACK skill (SkillKnightAttack): swords whose total damage is _damage times the owner's DPS. </summary>
+	[System.Serializable]
+	public class MFSkillKnightAttackRow : IGoogleFuRow
+	{
+		public string _id;
+		public string _name;
+		public string _description;
+		public string _param1;
+		public string _param2;
+		public int _level;
+		public float _delay;
+		public float _damage;
+
+		/// <summary> Every cell as text; a list cell holds one entry a line. </summary>
+		public MFSkillKnightAttackRow(string __id, string __name, string __description, string __param1, string __param2, string __level, string __delay, string __damage)
+		{
+			_id = __id.Trim();
+			_name = __name.Trim();
+			_description = __description.Trim();
+			_param1 = __param1.Trim();
+			_param2 = __param2.Trim();
+			if (!int.TryParse(__level, out _level))
+				Debug.LogError("Failed To Convert level string: " + __level + " to int");
+			if (!float.TryParse(__delay, out _delay))
+				Debug.LogError("Failed To Convert delay string: " + __delay + " to float");
+			if (!float.TryParse(__damage, out _damage))
+				Debug.LogError("Failed To Convert damage string: " + __damage + " to float");
+		}
+
+		public string GetStringData(string colID)
+		{
+			switch (colID.ToLower())
+			{
+			case "id": return _id;
+			case "name": return _name;
+			case "description": return _description;
+			case "param1": return _param1;
+			case "param2": return _param2;
+			case "level": return _level.ToString();
+			case "delay": return _delay.ToString();
+			case "damage": return _damage.ToString();
+			}
+			return string.Empty;
+		}
+	}
+}
