@@ -79,6 +79,8 @@ public class UnitManager : MonoBehaviour
 	/// </summary>
 	void LoadDescriptions()
 	{
+		// A reload of the scene builds them again, so the ones of the last load go first.
+		UnitDescription.Clear();
 		foreach(GoogleFu.MFUnitRow unit_row in GoogleFu.MFUnit.Instance.Rows)
 		{
 			UnitDescriptions.Add(new UnitDescription(unit_row._id));
