@@ -169,13 +169,12 @@ namespace UnityEngine
 
 		static void Deactivate(GameObject go)
 		{
-			if (!go.activeSelf) return;
 			foreach (MonoBehaviour mb in go.components.OfType<MonoBehaviour>().ToList())
 			{
 				Sleep(mb);
 				StopCoroutines(mb, c => true);
 			}
-			foreach (Transform c in go.transform.children.ToList()) Deactivate(c.gameObject);
+			foreach (Transform c in go.transform.children.ToList()) if (c.gameObject.activeSelf) Deactivate(c.gameObject);
 		}
 
 		internal static void OnEnabledChanged(Behaviour b)
