@@ -1,9 +1,10 @@
 // Stand-in for the device and NGUI's touch handling (the host's part): reads one command a line
 // and runs the engine's frames between them.
 //   wait S                 runs S seconds of game time
-//   click NAME             clicks the active, enabled UIButton or UIEventTrigger named NAME
-//                          (Parent/NAME picks one under an object named Parent)
-//   press NAME             presses it (its onPress list)
+//   click NAME [N]         clicks the active, enabled UIButton or UIEventTrigger named NAME
+//                          (Parent/NAME picks one under an object named Parent; N picks the Nth
+//                          of several such in a list, from 1)
+//   press NAME [N]         presses it (its onPress list)
 //   tap X Y                touches the screen at pixel (X, Y), origin bottom left, 720x1280
 //   drag X1 Y1 X2 Y2       touches at the first point, moves to the second, releases
 //   hold X Y S             touches and holds for S seconds
@@ -39,8 +40,8 @@ public static class Host
 		switch (a[0])
 		{
 			case "wait": Engine.Run(F(a[1])); return string.Empty;
-			case "click": return Touch(a[1], false);
-			case "press": return Touch(a[1], true);
+			case "click": return Touch(a[1], false, a.Length > 2 ? int.Parse(a[2]) : 1);
+			case "press": return Touch(a[1], true, a.Length > 2 ? int.Parse(a[2]) : 1);
 			case "tap":
 				Input.Press(new Vector2(F(a[1]), F(a[2])));
 				Engine.Tick();
@@ -71,22 +72,22 @@ public static class Host
 		return "unknown command: " + command;
 	}
 
-	static string Touch(string name, bool press)
+	static string Touch(string name, bool press, int nth)
 	{
 		string[] path = name.Split('/');
 		string target = path[path.Length - 1];
 		List<MonoBehaviour> found = Engine.SceneObjects()
 			.Where(g => g.name == target && g.activeInHierarchy && (path.Length == 1 || HasAncestor(g.transform, path[0])))
 			.SelectMany(g => g.GetComponents<MonoBehaviour>()).Where(c => c is UIButton || c is UIEventTrigger).ToList();
-		if (found.Count == 0) return "no button " + name;
-		UIButton button = found[0] as UIButton;
+		if (found.Count < nth) return "no button " + name + (nth > 1 ? " " + nth : string.Empty);
+		UIButton button = found[nth - 1] as UIButton;
 		if (button != null)
 		{
 			if (!button.isEnabled) return "button " + name + " is disabled";
 			if (press) button.Press(); else button.Click();
 		}
-		else if (press) ((UIEventTrigger)found[0]).Press();
-		else ((UIEventTrigger)found[0]).Click();
+		else if (press) ((UIEventTrigger)found[nth - 1]).Press();
+		else ((UIEventTrigger)found[nth - 1]).Click();
 		Engine.Tick();
 		return string.Empty;
 	}
