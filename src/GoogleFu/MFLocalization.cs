@@ -61,6 +61,12 @@ namespace GoogleFu
 "FULL_TOTAL_SS",
 "FULL_TOTAL_SSS",
 "GEM",
+"GEM_GRADE_NORMAL",
+"GEM_GRADE_MAGIC",
+"GEM_GRADE_RARE",
+"GEM_GRADE_UNIQUE",
+"GEM_GRADE_LEGEND",
+"GEM_GRADE_EPIC",
 "GEM_INFO",
 "GEM_RELEASED",
 "GIVEME_STAR",
@@ -226,6 +232,12 @@ namespace GoogleFu
 			Rows.Add(new MFLocalizationRow("You can have at most 3 SS units.", "You can have at most 3 SS units.", "You can have at most 3 SS units.", "You can have at most 3 SS units.", "You can have at most 3 SS units.", "You can have at most 3 SS units."));
 			Rows.Add(new MFLocalizationRow("You can have only 1 SSS unit.", "You can have only 1 SSS unit.", "You can have only 1 SSS unit.", "You can have only 1 SSS unit.", "You can have only 1 SSS unit.", "You can have only 1 SSS unit."));
 			Rows.Add(new MFLocalizationRow("Gem", "Gem", "Gem", "Gem", "Gem", "Gem"));
+			Rows.Add(new MFLocalizationRow("[Normal]", "[Normal]", "[Normal]", "[Normal]", "[Normal]", "[Normal]"));
+			Rows.Add(new MFLocalizationRow("[Magic]", "[Magic]", "[Magic]", "[Magic]", "[Magic]", "[Magic]"));
+			Rows.Add(new MFLocalizationRow("[Rare]", "[Rare]", "[Rare]", "[Rare]", "[Rare]", "[Rare]"));
+			Rows.Add(new MFLocalizationRow("[Unique]", "[Unique]", "[Unique]", "[Unique]", "[Unique]", "[Unique]"));
+			Rows.Add(new MFLocalizationRow("[Legend]", "[Legend]", "[Legend]", "[Legend]", "[Legend]", "[Legend]"));
+			Rows.Add(new MFLocalizationRow("[Epic]", "[Epic]", "[Epic]", "[Epic]", "[Epic]", "[Epic]"));
 			Rows.Add(new MFLocalizationRow("Gem", "Gem", "Gem", "Gem", "Gem", "Gem"));
 			Rows.Add(new MFLocalizationRow("Gems are open! Enemies now drop gems.", "Gems are open! Enemies now drop gems.", "Gems are open! Enemies now drop gems.", "Gems are open! Enemies now drop gems.", "Gems are open! Enemies now drop gems.", "Gems are open! Enemies now drop gems."));
 			Rows.Add(new MFLocalizationRow("Rate the game", "Rate the game", "Rate the game", "Rate the game", "Rate the game", "Rate the game"));
