@@ -216,11 +216,20 @@ public class PlayerManager : MonoBehaviour
 				return;
 			ClearGem(unit_org_id);
 			gem.UnitOrgID = unit_org_id;
+			RefreshUnitGems(unit_org_id);
 		}
 
 		public void ClearGem(string unit_org_id)
 		{
 			PlayerGems.Where(e => e.UnitOrgID == unit_org_id).ToList().ForEach(e => e.UnitOrgID = string.Empty);
+			RefreshUnitGems(unit_org_id);
+		}
+
+		/// <summary>The units of this kind on the field take up the gem they now wear.</summary>
+		static void RefreshUnitGems(string unit_org_id)
+		{
+			if (UnitManager.instance != null)
+				UnitManager.instance.UnitList.Where(e => e != null && e.OrgID == unit_org_id).ToList().ForEach(e => e.RefreshSocketGem());
 		}
 
 		/// <summary>Takes the gem off the hero and hands it back, or null when the hero wore none.</summary>
@@ -381,12 +390,15 @@ public class PlayerManager : MonoBehaviour
 
 	/// <summary>
 	/// The stage being played; the best stage is kept, and the stage the game starts on follows it.
+	/// Reaching stage 20 opens the gems for good.
 	/// </summary>
 	public static void SetStage(int main_stage, int sub_stage)
 	{
 		PlayerAsset.m_MainStage = main_stage;
 		PlayerAsset.m_SubStage = sub_stage;
 		PlayerAsset.m_MaxMainStage = Mathf.Max(PlayerAsset.m_MaxMainStage, main_stage);
+		if (main_stage >= 20)
+			PlayerAsset.IsGemOpened = true;
 		if (StageManager.CurrentStageInfo == null || StageManager.CurrentStageInfo.StageNumber != main_stage || StageManager.CurrentStageInfo.SubStageNumber != sub_stage)
 			StageManager.CurrentStageInfo = StageManager.GetStageInfo(main_stage, sub_stage);
 	}
