@@ -15,6 +15,7 @@ public static class ResourceLoader
 
 	static Dictionary<string, List<GameObject>> CachedObjects = new Dictionary<string, List<GameObject>>();
 	static Dictionary<GameObject, string> ObjectPaths = new Dictionary<GameObject, string>();
+	static Dictionary<GameObject, int> CachedFrames = new Dictionary<GameObject, int>();
 
 	/// <summary>Prefabs are loaded on first use, so there is nothing to wait for.</summary>
 	public static bool IsInitialized { get { return true; } }
@@ -26,10 +27,12 @@ public static class ResourceLoader
 		{
 			// Objects of an unloaded scene are gone; they are skipped.
 			cached.RemoveAll(e => e == null);
-			if (cached.Count > 0)
+			// One put away this frame still holds the components destroyed with it until the frame
+			// ends (a unit removed by a mix), so it is reused from the next frame on.
+			GameObject reused = cached.FindLast(e => CachedFrames[e] < Time.frameCount);
+			if (reused != null)
 			{
-				GameObject reused = cached[cached.Count - 1];
-				cached.RemoveAt(cached.Count - 1);
+				cached.Remove(reused);
 				reused.SetActive(true);
 				return reused;
 			}
@@ -80,5 +83,6 @@ public static class ResourceLoader
 			CachedObjects[path] = cached = new List<GameObject>();
 		if (!cached.Contains(go))
 			cached.Add(go);
+		CachedFrames[go] = Time.frameCount;
 	}
 }

@@ -795,8 +795,10 @@ public class UIContentUnitInfo : UiForm
             var child = Grid.transform.GetChild(i);
             child.gameObject.SetActive(false);
             // Every pooled child is hidden and renamed before reuse; any child not reused below
-            // stays hidden and sorts last as "f".
+            // stays hidden and sorts last as "f". Its buttons drop the handlers of the last
+            // refresh, or Mix would also run the recipe another unit showed in this row.
             child.name = "f";
+            foreach (UIButton btn in child.GetComponentsInChildren<UIButton>(true)) btn.onClick.Clear();
         }
 
         var target_mixes = GoogleFu.MFMix.Instance.Rows.Where(e => e._materialunitlist.Contains(TargetUnit.OrgID)).ToList();
