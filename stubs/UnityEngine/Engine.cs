@@ -156,7 +156,7 @@ namespace UnityEngine
 			bool now = go.activeInHierarchy;
 			if (was == now) return;
 			if (now) Activate(go);
-			else Deactivate(go);
+			else Deactivate(go, true);
 		}
 
 		static void Activate(GameObject go)
@@ -167,9 +167,9 @@ namespace UnityEngine
 			foreach (Transform c in go.transform.children.ToList()) Activate(c.gameObject);
 		}
 
-		static void Deactivate(GameObject go)
+		static void Deactivate(GameObject go, bool top = false)
 		{
-			if (!go.activeSelf) return;
+			if (!go.activeSelf && !top) return;
 			foreach (MonoBehaviour mb in go.components.OfType<MonoBehaviour>().ToList())
 			{
 				Sleep(mb);
