@@ -40,6 +40,7 @@ public static class Program
 		UiForm.UIContents.Clear();
 		UiForm.EscapeStack.Clear();
 		ItemBase.ItemList.Clear();
+		UnitDescription.Clear();
 		BulletBase.FriendTimeScale = BulletBase.EnemyTimeScale = 1f;
 		SoundManager.IsMute = SoundManager.IsMuteBGM = false;
 		MFDefine.Language = MFDefine.LANGUAGE.EN;
