@@ -41,6 +41,7 @@ public static class Program
 		UiForm.EscapeStack.Clear();
 		ItemBase.ItemList.Clear();
 		UnitDescription.Clear();
+		UnityEngine.Random.InitState(1);
 		BulletBase.FriendTimeScale = BulletBase.EnemyTimeScale = 1f;
 		SoundManager.IsMute = SoundManager.IsMuteBGM = false;
 		MFDefine.Language = MFDefine.LANGUAGE.EN;

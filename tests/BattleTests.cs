@@ -133,9 +133,10 @@ public class BattleTests : GameTest
 
 		// The enemy's HP is cut to 1. Stage 7 pays 38 coins a sub-stage; hell mode halves it.
 		ItemBase.RemoveAll();
+		int coin = Asset.m_Coin;
 		UnitManager.MainEnemy.HP = 1;
-		Run("wait 2");
-		Assert.Equal(19, ItemBase.ItemList.OfType<ItemCoin>().Sum(e => e.Coin));
+		Run("wait 3");
+		Assert.Equal(19, Asset.m_Coin - coin + ItemBase.ItemList.OfType<ItemCoin>().Sum(e => e.Coin));
 	}
 
 	[Fact]
