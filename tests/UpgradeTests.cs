@@ -33,6 +33,9 @@ public class UpgradeTests : GameTest
 		for (int i = 0; i < count; i++) Asset.AddGem(MFJewel.Instance.GetRow(id));
 	}
 
+	/// <summary>The coins picked up from the field so far, as the coin mission counts them.</summary>
+	static int PickedCoins() { return Asset.PlayerMissions.Find(e => e.MissionRow._missiontype == (int)MFDefine.MISSION_TYPE.AQUIRE_COIN_TOTAL_AMOUNT).Count; }
+
 	static int Skill(MFDefine.PLAYER_SKILL type) { return Asset.PlayerSkills.Find(e => e.SkillType == type).SkillLevel; }
 
 	// ---- J21 ----
@@ -216,7 +219,7 @@ public class UpgradeTests : GameTest
 		for (int i = 0; i < 7; i++)
 		{
 			MFSkillPlayerRow row = MFSkillPlayer.Instance.Rows.Find(e => e._skilltype == i && e._level == 1);
-			int coin = PlayerManager.Coin, jewel = PlayerManager.Jewel;
+			int coin = PlayerManager.Coin, jewel = PlayerManager.Jewel, picked = PickedCoins();
 			hurt.HP = hurt.MaxHP / 2;
 			Run("click Btn_Skill" + i, "wait 0.2");
 			if (row._usepricetype != 0)
@@ -225,7 +228,7 @@ public class UpgradeTests : GameTest
 				Run("click UIContentPopupMessage(Clone)/Btn_Yes");
 			}
 			Run("wait 1");
-			Assert.Equal(coin - (row._usepricetype == 1 ? row._usepriceamount : 0), PlayerManager.Coin);
+			Assert.Equal(coin - (row._usepricetype == 1 ? row._usepriceamount : 0), PlayerManager.Coin - (PickedCoins() - picked));
 			Assert.Equal(jewel - (row._usepricetype == 2 ? row._usepriceamount : 0), PlayerManager.Jewel);
 			Assert.InRange(Asset.PlayerSkills.Find(e => (int)e.SkillType == i).RemainTime, row._delay - 2, row._delay);
 			Assert.Contains("button Btn_Skill" + i + " is disabled", Run("click Btn_Skill" + i));
