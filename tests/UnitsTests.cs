@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -94,10 +93,10 @@ public class UnitsTests : GameTest
 		Run("click UIContentTutorial(Clone)/Btn_BuyLowGrade", "click UIContentTutorial(Clone)/Btn_BuyLowGrade", "click UIContentTutorial(Clone)/Btn_BuyLowGrade", "wait 0.5");
 		Assert.Equal(5, Friends);
 		Assert.False(UiForm.GetUI(MFDefine.UI_CONTENT_TYPE.TUTORIAL).IsActivated());
-		Assert.Contains("GAMBLE", File.ReadAllText(Path.Combine(DataDir, PlayerManager.MAIN_FILE)));
 
 		Start();
 		Assert.DoesNotContain("UIContentTutorial", Run("wait 6", "show"));
+		Assert.Contains(MFDefine.TUTORIAL_TYPE.GAMBLE, PlayerManager.PlayerAsset.CheckedTutorials);
 		NoErrors();
 	}
 
@@ -152,35 +151,25 @@ public class UnitsTests : GameTest
 	}
 
 	[Fact]
-	public void J16_TapOnADeadFriendRevivesItForJewels()
-	{
-		StartBattle();
-		UnitBase elf = Spawn("ELF_D", 2.5f, 1f);
-		elf.Dead();
-		string revive = Tap(elf);
-		Assert.Contains("Lb_UnitName: Elf Scout", revive);
-		Assert.Contains("[Btn_Yes] (disabled)", revive);
-		Assert.Equal("button UIContentRevive(Clone)/Btn_Yes is disabled", Run("click UIContentRevive(Clone)/Btn_Yes").Trim());
-
-		PlayerManager.GiveJewel(3);
-		Run("click UIContentRevive(Clone)/Btn_No");
-		Tap(elf);
-		string after = Run("click UIContentRevive(Clone)/Btn_Yes", "wait 0.2", "show");
-		Assert.False(elf.IsDead);
-		Assert.Contains("Lb_Jewel: 2", after);
-		NoErrors();
-	}
-
-	[Fact]
-	public void RevivePriceIsTheGradePlusOne()
+	public void J16_TapOnADeadFriendRevivesItForGradePlusOneJewels()
 	{
 		StartBattle();
 		UnitBase angel = Spawn("ANGEL_C", 2.5f, 1f);
 		angel.Dead();
 		PlayerManager.GiveJewel(1);
 		string revive = Tap(angel);
+		Assert.Contains("Lb_UnitName: Angel", revive);
 		Assert.Contains("Lb_Price: 2", revive);
 		Assert.Contains("[Btn_Yes] (disabled)", revive);
+		Assert.Equal("button UIContentRevive(Clone)/Btn_Yes is disabled", Run("click UIContentRevive(Clone)/Btn_Yes").Trim());
+
+		PlayerManager.GiveJewel(2);
+		Run("click UIContentRevive(Clone)/Btn_No");
+		Tap(angel);
+		string after = Run("click UIContentRevive(Clone)/Btn_Yes", "wait 0.2", "show");
+		Assert.False(angel.IsDead);
+		Assert.Contains("Lb_Jewel: 1", after);
+		NoErrors();
 	}
 
 	[Fact]
