@@ -212,6 +212,7 @@ namespace UnityEngine
 			Dictionary<Object, Object> map = new Dictionary<Object, Object>(ReferenceEqualityComparer.Instance);
 			GameObject copy = CopyTree(src, map);
 			copy.name = src.name + "(Clone)";
+			copy.isPrefab = false;
 			foreach (KeyValuePair<Object, Object> pair in map.ToList())
 				if (pair.Key is Component && !(pair.Key is Transform)) CopyFields((Component)pair.Key, (Component)pair.Value, map);
 			if (parent != null) copy.transform.SetParent(parent, false);
