@@ -106,8 +106,20 @@ namespace GoogleFu
 "LOW_SOULSTONE",
 "LUCKY",
 "MISSION",
+"MISSION_AQUIRE_COIN_TOTAL_AMOUNT",
+"MISSION_AQUIRE_RANDOMBOX_COUNT",
+"MISSION_CLEAR_BOSS_COUNT",
 "MISSION_DESC_TEXT",
+"MISSION_DPS_UPGRADE_COUNT",
+"MISSION_GAMBLE_COUNT",
+"MISSION_HP_UPGRADE_COUNT",
+"MISSION_KARMA_COUNT",
+"MISSION_MIX_COUNT",
+"MISSION_MIX_GEM_COUNT",
+"MISSION_MUTANT_COUNT",
 "MISSION_PROCESS",
+"MISSION_SKILL_UPGRADE_COUNT",
+"MISSION_STAGE_CLEAR_COUNT",
 "MIX",
 "MIX_CONDITION_DPS",
 "MIX_INFO",
@@ -144,6 +156,7 @@ namespace GoogleFu
 "SCORE",
 "SELL",
 "SELL_CONFIRM_MESSAGE",
+"SHARE_TEXT",
 "SHARE_TO_FRIEND",
 "SHARE_TO_FRIEND_DESC",
 "SHOP",
@@ -271,8 +284,20 @@ namespace GoogleFu
 			Rows.Add(new MFLocalizationRow("Not enough soul stones", "Not enough soul stones", "Not enough soul stones", "Not enough soul stones", "Not enough soul stones", "Not enough soul stones"));
 			Rows.Add(new MFLocalizationRow("Lucky", "Lucky", "Lucky", "Lucky", "Lucky", "Lucky"));
 			Rows.Add(new MFLocalizationRow("Missions", "Missions", "Missions", "Missions", "Missions", "Missions"));
+			Rows.Add(new MFLocalizationRow("Collect {0} coins", "Collect {0} coins", "Collect {0} coins", "Collect {0} coins", "Collect {0} coins", "Collect {0} coins"));
+			Rows.Add(new MFLocalizationRow("Open {0} boxes", "Open {0} boxes", "Open {0} boxes", "Open {0} boxes", "Open {0} boxes", "Open {0} boxes"));
+			Rows.Add(new MFLocalizationRow("Defeat {0} bosses", "Defeat {0} bosses", "Defeat {0} bosses", "Defeat {0} bosses", "Defeat {0} bosses", "Defeat {0} bosses"));
 			Rows.Add(new MFLocalizationRow("Complete missions to earn rewards.", "Complete missions to earn rewards.", "Complete missions to earn rewards.", "Complete missions to earn rewards.", "Complete missions to earn rewards.", "Complete missions to earn rewards."));
+			Rows.Add(new MFLocalizationRow("Upgrade DPS {0} times", "Upgrade DPS {0} times", "Upgrade DPS {0} times", "Upgrade DPS {0} times", "Upgrade DPS {0} times", "Upgrade DPS {0} times"));
+			Rows.Add(new MFLocalizationRow("Summon {0} units", "Summon {0} units", "Summon {0} units", "Summon {0} units", "Summon {0} units", "Summon {0} units"));
+			Rows.Add(new MFLocalizationRow("Upgrade HP {0} times", "Upgrade HP {0} times", "Upgrade HP {0} times", "Upgrade HP {0} times", "Upgrade HP {0} times", "Upgrade HP {0} times"));
+			Rows.Add(new MFLocalizationRow("Start over with Karma {0} times", "Start over with Karma {0} times", "Start over with Karma {0} times", "Start over with Karma {0} times", "Start over with Karma {0} times", "Start over with Karma {0} times"));
+			Rows.Add(new MFLocalizationRow("Mix units {0} times", "Mix units {0} times", "Mix units {0} times", "Mix units {0} times", "Mix units {0} times", "Mix units {0} times"));
+			Rows.Add(new MFLocalizationRow("Mix gems {0} times", "Mix gems {0} times", "Mix gems {0} times", "Mix gems {0} times", "Mix gems {0} times", "Mix gems {0} times"));
+			Rows.Add(new MFLocalizationRow("Get {0} mutants", "Get {0} mutants", "Get {0} mutants", "Get {0} mutants", "Get {0} mutants", "Get {0} mutants"));
 			Rows.Add(new MFLocalizationRow("Progress", "Progress", "Progress", "Progress", "Progress", "Progress"));
+			Rows.Add(new MFLocalizationRow("Upgrade skills {0} times", "Upgrade skills {0} times", "Upgrade skills {0} times", "Upgrade skills {0} times", "Upgrade skills {0} times", "Upgrade skills {0} times"));
+			Rows.Add(new MFLocalizationRow("Clear {0} stages", "Clear {0} stages", "Clear {0} stages", "Clear {0} stages", "Clear {0} stages", "Clear {0} stages"));
 			Rows.Add(new MFLocalizationRow("Mix", "Mix", "Mix", "Mix", "Mix", "Mix"));
 			Rows.Add(new MFLocalizationRow("Needs DPS and HP upgrade Lv{0}", "Needs DPS and HP upgrade Lv{0}", "Needs DPS and HP upgrade Lv{0}", "Needs DPS and HP upgrade Lv{0}", "Needs DPS and HP upgrade Lv{0}", "Needs DPS and HP upgrade Lv{0}"));
 			Rows.Add(new MFLocalizationRow("Recipe", "Recipe", "Recipe", "Recipe", "Recipe", "Recipe"));
@@ -309,6 +334,7 @@ namespace GoogleFu
 			Rows.Add(new MFLocalizationRow("Score", "Score", "Score", "Score", "Score", "Score"));
 			Rows.Add(new MFLocalizationRow("Sell", "Sell", "Sell", "Sell", "Sell", "Sell"));
 			Rows.Add(new MFLocalizationRow("Sell {0} for {1}?", "Sell {0} for {1}?", "Sell {0} for {1}?", "Sell {0} for {1}?", "Sell {0} for {1}?", "Sell {0} for {1}?"));
+			Rows.Add(new MFLocalizationRow("Come and defend the stages with me!", "Come and defend the stages with me!", "Come and defend the stages with me!", "Come and defend the stages with me!", "Come and defend the stages with me!", "Come and defend the stages with me!"));
 			Rows.Add(new MFLocalizationRow("Share", "Share", "Share", "Share", "Share", "Share"));
 			Rows.Add(new MFLocalizationRow("Share the game with your friends.", "Share the game with your friends.", "Share the game with your friends.", "Share the game with your friends.", "Share the game with your friends.", "Share the game with your friends."));
 			Rows.Add(new MFLocalizationRow("Shop", "Shop", "Shop", "Shop", "Shop", "Shop"));
