@@ -38,7 +38,6 @@ public class BGMPlayer : MonoBehaviour
 
 	public void SetMute(bool is_mute)
 	{
-		// Muting via volume here is separate from the mute flag set in Awake.
-		ASorece.volume = is_mute ? 0f : 1f;
+		ASorece.mute = is_mute;
 	}
 }

@@ -1,25 +1,22 @@
 // Stand-ins for the play services the game calls, which cannot be had here: a leaderboard that
-// keeps the best score a board and prints it when shown, a cloud save kept in a file of the data
-// folder, and a share that prints that an image was shared.
+// keeps the best score a board (in a file of the data folder) and prints it when shown, a cloud
+// save kept in a file of the data folder, and a share that prints that an image was shared.
 using System;
-using System.Collections.Generic;
 using System.IO;
 using UnityEngine;
 
 public static class Leaderboard
 {
-	static readonly Dictionary<string, long> best = new Dictionary<string, long>();
+	static string FilePath(string board_id) { return Path.Combine(Application.persistentDataPath, "leaderboard_" + board_id + ".txt"); }
 
 	public static void ReportScore(string board_id, long score)
 	{
-		long old;
-		if (!best.TryGetValue(board_id, out old) || score > old) best[board_id] = score;
+		if (score > BestScore(board_id)) File.WriteAllText(FilePath(board_id), score.ToString());
 	}
 
 	public static long BestScore(string board_id)
 	{
-		long score;
-		return best.TryGetValue(board_id, out score) ? score : 0;
+		return File.Exists(FilePath(board_id)) ? long.Parse(File.ReadAllText(FilePath(board_id))) : 0;
 	}
 
 	public static void Show(string board_id)

@@ -1,8 +1,9 @@
 // Stand-in for the device and NGUI's touch handling (the host's part): reads one command a line
 // and runs the engine's frames between them.
 //   wait S                 runs S seconds of game time
-//   click NAME             clicks the active, enabled UIButton or UIEventTrigger named NAME
-//                          (Parent/NAME picks one under an object named Parent)
+//   click NAME             clicks the active, enabled UIButton, UIEventTrigger or UIToggle named NAME
+//                          (Parent/NAME picks one under an object named Parent; NAME#N the N-th
+//                          of those named alike, as list rows are)
 //   press NAME             presses it (its onPress list)
 //   tap X Y                touches the screen at pixel (X, Y), origin bottom left, 720x1280
 //   drag X1 Y1 X2 Y2       touches at the first point, moves to the second, releases
@@ -73,20 +74,24 @@ public static class Host
 
 	static string Touch(string name, bool press)
 	{
-		string[] path = name.Split('/');
+		string[] nth = name.Split('#');
+		string[] path = nth[0].Split('/');
 		string target = path[path.Length - 1];
 		List<MonoBehaviour> found = Engine.SceneObjects()
 			.Where(g => g.name == target && g.activeInHierarchy && (path.Length == 1 || HasAncestor(g.transform, path[0])))
-			.SelectMany(g => g.GetComponents<MonoBehaviour>()).Where(c => c is UIButton || c is UIEventTrigger).ToList();
-		if (found.Count == 0) return "no button " + name;
-		UIButton button = found[0] as UIButton;
+			.SelectMany(g => g.GetComponents<MonoBehaviour>()).Where(c => c is UIButton || c is UIEventTrigger || c is UIToggle).ToList();
+		int index = nth.Length > 1 ? int.Parse(nth[1]) - 1 : 0;
+		if (found.Count <= index) return "no button " + name;
+		MonoBehaviour hit = found[index];
+		UIButton button = hit as UIButton;
 		if (button != null)
 		{
 			if (!button.isEnabled) return "button " + name + " is disabled";
 			if (press) button.Press(); else button.Click();
 		}
-		else if (press) ((UIEventTrigger)found[0]).Press();
-		else ((UIEventTrigger)found[0]).Click();
+		else if (hit is UIToggle) ((UIToggle)hit).Click();
+		else if (press) ((UIEventTrigger)hit).Press();
+		else ((UIEventTrigger)hit).Click();
 		Engine.Tick();
 		return string.Empty;
 	}
@@ -132,6 +137,8 @@ public static class Host
 		if (label != null && label.enabled && label.text.Length > 0) lines.Add("  " + t.name + ": " + label.text.Replace("\n", " / "));
 		UIButton button = t.gameObject.GetComponent<UIButton>();
 		if (button != null) lines.Add("  [" + t.name + "]" + (button.isEnabled ? string.Empty : " (disabled)"));
+		UIToggle toggle = t.gameObject.GetComponent<UIToggle>();
+		if (toggle != null) lines.Add("  [" + t.name + "] " + (toggle.value ? "on" : "off"));
 		for (int i = 0; i < t.childCount; i++) Describe(t.GetChild(i), lines);
 	}
 }

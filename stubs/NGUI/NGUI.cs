@@ -140,6 +140,9 @@ public class UIToggle : MonoBehaviour
 			current = prev;
 		}
 	}
+
+	/// <summary>What NGUI's touch handling does on a click: the toggle flips.</summary>
+	public void Click() { value = !value; }
 }
 
 public class UIInput : MonoBehaviour
