@@ -1,7 +1,7 @@
 // Stand-in for the device and NGUI's touch handling (the host's part): reads one command a line
 // and runs the engine's frames between them.
 //   wait S                 runs S seconds of game time
-//   click NAME [N]         clicks the active, enabled UIButton or UIEventTrigger named NAME
+//   click NAME [N]         clicks the active, enabled UIButton, UIEventTrigger or UIToggle named NAME
 //                          (Parent/NAME picks one under an object named Parent; N picks the Nth
 //                          of several such in a list, from 1)
 //   press NAME [N]         presses it (its onPress list)
@@ -78,16 +78,18 @@ public static class Host
 		string target = path[path.Length - 1];
 		List<MonoBehaviour> found = Engine.SceneObjects()
 			.Where(g => g.name == target && g.activeInHierarchy && (path.Length == 1 || HasAncestor(g.transform, path[0])))
-			.SelectMany(g => g.GetComponents<MonoBehaviour>()).Where(c => c is UIButton || c is UIEventTrigger).ToList();
+			.SelectMany(g => g.GetComponents<MonoBehaviour>()).Where(c => c is UIButton || c is UIEventTrigger || c is UIToggle).ToList();
 		if (found.Count < nth) return "no button " + name + (nth > 1 ? " " + nth : string.Empty);
-		UIButton button = found[nth - 1] as UIButton;
+		MonoBehaviour hit = found[nth - 1];
+		UIButton button = hit as UIButton;
 		if (button != null)
 		{
 			if (!button.isEnabled) return "button " + name + " is disabled";
 			if (press) button.Press(); else button.Click();
 		}
-		else if (press) ((UIEventTrigger)found[nth - 1]).Press();
-		else ((UIEventTrigger)found[nth - 1]).Click();
+		else if (hit is UIToggle) ((UIToggle)hit).Click();
+		else if (press) ((UIEventTrigger)hit).Press();
+		else ((UIEventTrigger)hit).Click();
 		Engine.Tick();
 		return string.Empty;
 	}
@@ -133,6 +135,8 @@ public static class Host
 		if (label != null && label.enabled && label.text.Length > 0) lines.Add("  " + t.name + ": " + label.text.Replace("\n", " / "));
 		UIButton button = t.gameObject.GetComponent<UIButton>();
 		if (button != null) lines.Add("  [" + t.name + "]" + (button.isEnabled ? string.Empty : " (disabled)"));
+		UIToggle toggle = t.gameObject.GetComponent<UIToggle>();
+		if (toggle != null) lines.Add("  [" + t.name + "] " + (toggle.value ? "on" : "off"));
 		for (int i = 0; i < t.childCount; i++) Describe(t.GetChild(i), lines);
 	}
 }
