@@ -217,7 +217,7 @@ namespace UnityEngine
 				if (pair.Key is Component && !(pair.Key is Transform)) CopyFields((Component)pair.Key, (Component)pair.Value, map);
 			if (parent != null) copy.transform.SetParent(parent, false);
 			// Now in the scene: the objects wake as they would on load.
-			foreach (GameObject g in Subtree(copy)) { g.isPrefab = false; scene.Add(g); }
+			foreach (GameObject g in Subtree(copy)) scene.Add(g);
 			foreach (GameObject g in Subtree(copy))
 				foreach (Component c in g.components.ToList())
 					if (!(c is Transform)) OnComponentAdded(c);
