@@ -212,11 +212,12 @@ namespace UnityEngine
 			Dictionary<Object, Object> map = new Dictionary<Object, Object>(ReferenceEqualityComparer.Instance);
 			GameObject copy = CopyTree(src, map);
 			copy.name = src.name + "(Clone)";
+			copy.isPrefab = false;
 			foreach (KeyValuePair<Object, Object> pair in map.ToList())
 				if (pair.Key is Component && !(pair.Key is Transform)) CopyFields((Component)pair.Key, (Component)pair.Value, map);
 			if (parent != null) copy.transform.SetParent(parent, false);
 			// Now in the scene: the objects wake as they would on load.
-			foreach (GameObject g in Subtree(copy)) { g.isPrefab = false; scene.Add(g); }
+			foreach (GameObject g in Subtree(copy)) scene.Add(g);
 			foreach (GameObject g in Subtree(copy))
 				foreach (Component c in g.components.ToList())
 					if (!(c is Transform)) OnComponentAdded(c);
