@@ -9,6 +9,7 @@ public static class Program
 {
 	const int BULLET_LAYER = 9;
 	const int ITEM_LAYER = 16;
+	const int DEAD_LAYER = 19;
 
 	public static void Main()
 	{
@@ -22,9 +23,10 @@ public static class Program
 		Engine.Reset();
 		ResetStatics();
 		Engine.SceneBuilder = Build;
-		// The project's physics settings: bullets pass through bullets and items.
+		// The project's physics settings: bullets pass through bullets, items and the dead.
 		Physics2D.IgnoreLayerCollision(BULLET_LAYER, BULLET_LAYER);
 		Physics2D.IgnoreLayerCollision(BULLET_LAYER, ITEM_LAYER);
+		Physics2D.IgnoreLayerCollision(BULLET_LAYER, DEAD_LAYER);
 		Application.loadedLevelName = "Loading";
 		Build("Loading");
 		Engine.Tick();
