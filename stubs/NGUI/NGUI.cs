@@ -26,7 +26,6 @@ public class EventDelegate
 		list.Add(d);
 		return d;
 	}
-	public static void Set(List<EventDelegate> list, Callback callback) { list.Clear(); Add(list, callback); }
 	public static bool Remove(List<EventDelegate> list, Callback callback) { return list.RemoveAll(e => e.callback == callback) > 0; }
 
 	/// <summary>Runs the list in order; one-shot entries are removed after they run.</summary>
@@ -52,8 +51,6 @@ public class UIWidget : MonoBehaviour
 public class UILabel : UIWidget
 {
 	public string text = string.Empty;
-	public int fontSize = 20;
-	public Color effectColor = Color.black;
 }
 
 public class UISprite : UIWidget
@@ -76,7 +73,6 @@ public class UIButton : MonoBehaviour
 	public static UIButton current;
 	public List<EventDelegate> onClick = new List<EventDelegate>();
 	public List<EventDelegate> onPress = new List<EventDelegate>();
-	public Color defaultColor = Color.white;
 	[SerializeField] bool m_isEnabled = true;
 
 	/// <summary>A disabled button takes no clicks.</summary>
@@ -117,7 +113,6 @@ public class UIProgressBar : UIWidget
 
 public class UISlider : UIProgressBar
 {
-	public UIWidget foregroundWidget;
 }
 
 public class UIToggle : MonoBehaviour
@@ -148,14 +143,12 @@ public class UIToggle : MonoBehaviour
 public class UIInput : MonoBehaviour
 {
 	public string value = string.Empty;
-	public List<EventDelegate> onSubmit = new List<EventDelegate>();
 }
 
 public class UIScrollView : MonoBehaviour
 {
 	public void ResetPosition() { }
 	public void UpdatePosition() { }
-	public void SetDragAmount(float x, float y, bool update_scrollbars) { }
 }
 
 public class UIGrid : MonoBehaviour
@@ -205,7 +198,6 @@ public abstract class UITweener : MonoBehaviour
 	public float delay;
 	public float duration = 1f;
 	public bool ignoreTimeScale = true;
-	public int tweenGroup;
 	public List<EventDelegate> onFinished = new List<EventDelegate>();
 
 	float factor;
@@ -213,7 +205,6 @@ public abstract class UITweener : MonoBehaviour
 	bool started;
 	float startTime;
 
-	public float tweenFactor { get { return factor; } set { factor = Mathf.Clamp01(value); Sample(factor); } }
 
 	float Now { get { return ignoreTimeScale ? Time.realtimeSinceStartup : Time.time; } }
 
@@ -251,7 +242,6 @@ public abstract class UITweener : MonoBehaviour
 	}
 	public void PlayForward() { Play(true); }
 	public void PlayReverse() { Play(false); }
-	public void Toggle() { Play(direction < 0f); }
 
 	public void ResetToBeginning()
 	{
@@ -263,8 +253,6 @@ public abstract class UITweener : MonoBehaviour
 	public void Sample(float f) { OnUpdate(f); }
 	protected abstract void OnUpdate(float f);
 
-	public void AddOnFinished(EventDelegate.Callback callback) { EventDelegate.Add(onFinished, callback); }
-	public void SetOnFinished(EventDelegate.Callback callback) { EventDelegate.Set(onFinished, callback); }
 }
 
 public class TweenPosition : UITweener

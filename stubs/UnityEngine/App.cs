@@ -16,12 +16,10 @@ namespace UnityEngine
 		public static float smoothDeltaTime { get { return deltaTime; } }
 		public static float unscaledDeltaTime { get; private set; }
 		public static float realtimeSinceStartup { get; private set; }
-		public static float timeSinceLevelLoad { get { return time; } }
 		public static float timeScale = 1f;
 		static float m_fixedDeltaTime = Engine.FrameTime;
 		internal static bool inFixed;
 		public static float fixedDeltaTime { get { return m_fixedDeltaTime; } set { m_fixedDeltaTime = value; } }
-		public static float fixedTime { get { return time; } }
 		public static int frameCount { get { return Engine.FrameCount; } }
 
 		internal static void Reset()
@@ -48,7 +46,6 @@ namespace UnityEngine
 		public static string persistentDataPath { get { return DataFolder(); } }
 		public static string streamingAssetsPath { get { return DataFolder(); } }
 		public static string dataPath { get { return DataFolder(); } }
-		public static int targetFrameRate = 30;
 
 		/// <summary>save/ under the working folder, or the folder GAME_DATA_DIR names.</summary>
 		static string DataFolder()
@@ -99,7 +96,6 @@ namespace UnityEngine
 			string v;
 			return Load().TryGetValue(key, out v) ? v : default_value;
 		}
-		public static bool HasKey(string key) { return Load().ContainsKey(key); }
 		public static void Save() { }
 	}
 
@@ -117,6 +113,5 @@ namespace UnityEngine
 			catch (Exception e) { bytes = new byte[0]; error = e.Message; }
 		}
 		public string text { get { return System.Text.Encoding.UTF8.GetString(bytes); } }
-		public bool isDone { get { return true; } }
 	}
 }

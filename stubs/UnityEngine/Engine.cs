@@ -65,7 +65,6 @@ namespace UnityEngine
 
 		internal static void Register(GameObject go) { scene.Add(go); }
 		public static IEnumerable<GameObject> SceneObjects() { return scene.Where(g => !g.destroyed && g.InScene).ToList(); }
-		internal static IEnumerable<MonoBehaviour> Behaviours() { return behaviours.ToList(); }
 
 		internal static Transform TransformOf(Object o)
 		{
@@ -332,7 +331,7 @@ namespace UnityEngine
 		static void KillBehaviour(MonoBehaviour mb)
 		{
 			StopCoroutines(mb, c => true);
-			CancelInvokes(mb, null);
+			CancelInvokes(mb);
 			behaviours.Remove(mb);
 			mb.destroyed = true;
 		}
@@ -411,13 +410,9 @@ namespace UnityEngine
 		{
 			invokes.Add(new InvokeEntry { owner = owner, method = method, time = Time.time + time, repeat = repeat });
 		}
-		internal static void CancelInvokes(MonoBehaviour owner, string method)
+		static void CancelInvokes(MonoBehaviour owner)
 		{
-			invokes.RemoveAll(i => i.owner == (object)owner && (method == null || i.method == method));
-		}
-		internal static bool IsInvoking(MonoBehaviour owner, string method)
-		{
-			return invokes.Any(i => i.owner == (object)owner && (method == null || i.method == method));
+			invokes.RemoveAll(i => i.owner == (object)owner);
 		}
 		static void RunInvokes()
 		{

@@ -63,19 +63,7 @@ namespace UnityEngine
 		public static Vector3 Scale(Vector3 a, Vector3 b) { return new Vector3(a.x * b.x, a.y * b.y, a.z * b.z); }
 		public static Vector3 Lerp(Vector3 a, Vector3 b, float t) { t = Mathf.Clamp01(t); return a + (b - a) * t; }
 		public static Vector3 Slerp(Vector3 a, Vector3 b, float t) { return Lerp(a, b, t); }
-		public static Vector3 MoveTowards(Vector3 current, Vector3 target, float max_delta)
-		{
-			Vector3 d = target - current; float m = d.magnitude;
-			return m <= max_delta || m == 0 ? target : current + d / m * max_delta;
-		}
 		public static Vector3 Reflect(Vector3 dir, Vector3 normal) { return dir - 2f * Dot(dir, normal) * normal; }
-		public static float Angle(Vector3 a, Vector3 b)
-		{
-			float d = (float)Math.Sqrt(a.sqrMagnitude * b.sqrMagnitude);
-			return d < 1e-10f ? 0 : (float)(Math.Acos(Mathf.Clamp(Dot(a, b) / d, -1f, 1f)) * Mathf.Rad2Deg);
-		}
-		public static Vector3 Min(Vector3 a, Vector3 b) { return new Vector3(Math.Min(a.x, b.x), Math.Min(a.y, b.y), Math.Min(a.z, b.z)); }
-		public static Vector3 Max(Vector3 a, Vector3 b) { return new Vector3(Math.Max(a.x, b.x), Math.Max(a.y, b.y), Math.Max(a.z, b.z)); }
 		public static Vector3 operator +(Vector3 a, Vector3 b) { return new Vector3(a.x + b.x, a.y + b.y, a.z + b.z); }
 		public static Vector3 operator -(Vector3 a, Vector3 b) { return new Vector3(a.x - b.x, a.y - b.y, a.z - b.z); }
 		public static Vector3 operator -(Vector3 a) { return new Vector3(-a.x, -a.y, -a.z); }
@@ -121,7 +109,6 @@ namespace UnityEngine
 			Vector3 c = Vector3.Cross(a, b);
 			return Normalize(new Quaternion(c.x, c.y, c.z, 1f + d));
 		}
-		public static Quaternion LookRotation(Vector3 forward) { return FromToRotation(Vector3.forward, forward); }
 		public static Quaternion Slerp(Quaternion a, Quaternion b, float t)
 		{
 			t = Mathf.Clamp01(t);
@@ -182,14 +169,10 @@ namespace UnityEngine
 		public static Color white { get { return new Color(1, 1, 1); } }
 		public static Color black { get { return new Color(0, 0, 0); } }
 		public static Color gray { get { return new Color(0.5f, 0.5f, 0.5f); } }
-		public static Color grey { get { return gray; } }
 		public static Color red { get { return new Color(1, 0, 0); } }
 		public static Color green { get { return new Color(0, 1, 0); } }
-		public static Color blue { get { return new Color(0, 0, 1); } }
 		public static Color yellow { get { return new Color(1, 0.92f, 0.016f); } }
 		public static Color magenta { get { return new Color(1, 0, 1); } }
-		public static Color cyan { get { return new Color(0, 1, 1); } }
-		public static Color clear { get { return new Color(0, 0, 0, 0); } }
 		public static Color Lerp(Color a, Color b, float t)
 		{
 			t = Mathf.Clamp01(t);
@@ -209,7 +192,6 @@ namespace UnityEngine
 	{
 		public float x, y, width, height;
 		public Rect(float x, float y, float width, float height) { this.x = x; this.y = y; this.width = width; this.height = height; }
-		public bool Contains(Vector2 p) { return p.x >= x && p.x < x + width && p.y >= y && p.y < y + height; }
 	}
 
 	public static class Mathf
@@ -233,7 +215,6 @@ namespace UnityEngine
 		public static float Ceil(float f) { return (float)Math.Ceiling(f); }
 		public static int CeilToInt(float f) { return (int)Math.Ceiling(f); }
 		public static float Floor(float f) { return (float)Math.Floor(f); }
-		public static int FloorToInt(float f) { return (int)Math.Floor(f); }
 		public static float Round(float f) { return (float)Math.Round(f); }
 		public static int RoundToInt(float f) { return (int)Math.Round(f); }
 		public static float Sign(float f) { return f >= 0f ? 1f : -1f; }
@@ -248,7 +229,6 @@ namespace UnityEngine
 			t = -2f * t * t * t + 3f * t * t;
 			return to * t + from * (1f - t);
 		}
-		public static bool Approximately(float a, float b) { return Math.Abs(a - b) < 1e-6f; }
 	}
 
 	/// <summary>
@@ -261,9 +241,5 @@ namespace UnityEngine
 		public static int Range(int min, int max) { return max <= min ? min : rng.Next(min, max); }
 		public static float Range(float min, float max) { return min + (float)rng.NextDouble() * (max - min); }
 		public static float value { get { return (float)rng.NextDouble(); } }
-		public static Vector2 insideUnitCircle
-		{
-			get { double a = rng.NextDouble() * Math.PI * 2, r = Math.Sqrt(rng.NextDouble()); return new Vector2((float)(Math.Cos(a) * r), (float)(Math.Sin(a) * r)); }
-		}
 	}
 }

@@ -7,11 +7,7 @@ namespace UnityEngine
 {
 	public class Camera : Behaviour
 	{
-		public bool orthographic = true;
 		public float orthographicSize = 6.4f;
-		public float depth;
-		public int cullingMask = ~0;
-		public Color backgroundColor = Color.black;
 
 		/// <summary>The enabled camera on an active object that came first, standing for the tagged main camera.</summary>
 		public static Camera main
@@ -31,28 +27,20 @@ namespace UnityEngine
 			Vector3 c = transform.position;
 			return new Vector3((p.x - c.x) / UnitsPerPixel + Screen.width / 2f, (p.y - c.y) / UnitsPerPixel + Screen.height / 2f, p.z - c.z);
 		}
-		public Vector3 ScreenToViewportPoint(Vector3 p) { return new Vector3(p.x / Screen.width, p.y / Screen.height, p.z); }
-		public Vector3 ViewportToWorldPoint(Vector3 p) { return ScreenToWorldPoint(new Vector3(p.x * Screen.width, p.y * Screen.height, p.z)); }
-		public Vector3 WorldToViewportPoint(Vector3 p) { Vector3 s = WorldToScreenPoint(p); return new Vector3(s.x / Screen.width, s.y / Screen.height, s.z); }
 	}
 
-	public class Sprite : Object { }
 
-	public class Material : Object { public Color color = Color.white; }
 
 	public class Renderer : Component
 	{
 		public bool enabled = true;
 		public int sortingOrder;
 		public string sortingLayerName = "Default";
-		public Material material = new Material();
 	}
 
 	public sealed class SpriteRenderer : Renderer
 	{
-		public Sprite sprite;
 		public Color color = Color.white;
-		public bool flipX, flipY;
 	}
 
 	public sealed class AudioClip : Object
@@ -64,12 +52,9 @@ namespace UnityEngine
 	{
 		public AudioClip clip;
 		public float volume = 1f, pitch = 1f;
-		public bool mute, loop, playOnAwake = true;
-		public bool isPlaying { get; private set; }
+		public bool mute, playOnAwake = true;
 		public void Play() { }
-		public void Stop() { isPlaying = false; }
 		public void PlayOneShot(AudioClip clip) { }
-		public void PlayOneShot(AudioClip clip, float volume) { }
 	}
 
 	public enum TextureFormat { RGB24, RGBA32, ARGB32 }
@@ -81,6 +66,5 @@ namespace UnityEngine
 		public Texture2D(int width, int height, TextureFormat format, bool mipmap) : this(width, height) { }
 		public void ReadPixels(Rect source, int dest_x, int dest_y) { }
 		public void Apply() { }
-		public byte[] EncodeToPNG() { return new byte[0]; }
 	}
 }

@@ -45,7 +45,6 @@ namespace UnityEngine
 
 		public static void Destroy(Object obj) { Engine.Destroy(obj, 0f); }
 		public static void Destroy(Object obj, float delay) { Engine.Destroy(obj, delay); }
-		public static void DestroyImmediate(Object obj) { Engine.DestroyNow(obj); }
 		public static void DontDestroyOnLoad(Object obj)
 		{
 			Transform t = Engine.TransformOf(obj);
@@ -200,9 +199,7 @@ namespace UnityEngine
 		public string tag { get { return m_gameObject.tag; } set { m_gameObject.tag = value; } }
 
 		public Rigidbody2D rigidbody2D { get { return GetComponent<Rigidbody2D>(); } }
-		public Collider2D collider2D { get { return GetComponent<Collider2D>(); } }
 		public Renderer renderer { get { return GetComponent<Renderer>(); } }
-		public AudioSource audio { get { return GetComponent<AudioSource>(); } }
 
 		public T GetComponent<T>() where T : class { return m_gameObject.GetComponent<T>(); }
 		public Component GetComponent(Type type) { return m_gameObject.GetComponent(type); }
@@ -254,16 +251,9 @@ namespace UnityEngine
 			return co;
 		}
 		public void StopCoroutine(string method) { Engine.StopCoroutines(this, c => c.methodName == method); }
-		public void StopCoroutine(IEnumerator routine) { Engine.StopCoroutines(this, c => c.routine == routine); }
-		public void StopCoroutine(Coroutine routine) { Engine.StopCoroutines(this, c => c == routine); }
 		public void StopAllCoroutines() { Engine.StopCoroutines(this, c => true); }
 
 		public void Invoke(string method, float time) { Engine.AddInvoke(this, method, time, -1f); }
-		public void InvokeRepeating(string method, float time, float repeat_rate) { Engine.AddInvoke(this, method, time, repeat_rate); }
-		public void CancelInvoke() { Engine.CancelInvokes(this, null); }
-		public void CancelInvoke(string method) { Engine.CancelInvokes(this, method); }
-		public bool IsInvoking(string method) { return Engine.IsInvoking(this, method); }
-		public bool IsInvoking() { return Engine.IsInvoking(this, null); }
 	}
 
 	[AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]

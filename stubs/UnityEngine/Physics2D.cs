@@ -53,7 +53,6 @@ namespace UnityEngine
 	public sealed class Rigidbody2D : Component
 	{
 		public Vector2 velocity;
-		public float angularVelocity;
 		public bool isKinematic;
 		public float gravityScale = 1f;
 		public float mass = 1f;
@@ -77,7 +76,6 @@ namespace UnityEngine
 		public ContactPoint2D[] contacts;
 		public GameObject gameObject { get { return collider.gameObject; } }
 		public Transform transform { get { return collider.transform; } }
-		public Rigidbody2D rigidbody { get { return collider.attachedRigidbody; } }
 	}
 
 	public struct RaycastHit2D

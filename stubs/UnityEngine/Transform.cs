@@ -46,11 +46,6 @@ namespace UnityEngine
 		public Transform root { get { Transform t = this; while (t.m_parent != null) t = t.m_parent; return t; } }
 		public int childCount { get { return children.Count; } }
 		public Transform GetChild(int index) { return children[index]; }
-		public int GetSiblingIndex() { return m_parent == null ? 0 : m_parent.children.IndexOf(this); }
-		public void SetAsLastSibling() { if (m_parent != null) { m_parent.children.Remove(this); m_parent.children.Add(this); } }
-		public void SetAsFirstSibling() { if (m_parent != null) { m_parent.children.Remove(this); m_parent.children.Insert(0, this); } }
-		public bool IsChildOf(Transform p) { for (Transform t = this; t != null; t = t.m_parent) if (t == p) return true; return false; }
-		public void DetachChildren() { foreach (Transform c in children.ToArray()) c.parent = null; }
 		public IEnumerator GetEnumerator() { return new List<Transform>(children).GetEnumerator(); }
 
 		/// <summary>A direct child by name, or a path of names separated by '/'.</summary>
@@ -83,7 +78,6 @@ namespace UnityEngine
 			set { localPosition = m_parent == null ? value : m_parent.InverseTransformPoint(value); }
 		}
 		public Vector3 eulerAngles { get { return rotation.eulerAngles; } set { rotation = Quaternion.Euler(value); } }
-		public Vector3 localEulerAngles { get { return localRotation.eulerAngles; } set { localRotation = Quaternion.Euler(value); } }
 		public Vector3 up { get { return rotation * Vector3.up; } set { rotation = Quaternion.FromToRotation(Vector3.up, value); } }
 		public Vector3 right { get { return rotation * Vector3.right; } set { rotation = Quaternion.FromToRotation(Vector3.right, value); } }
 		public Vector3 forward { get { return rotation * Vector3.forward; } }
@@ -95,7 +89,6 @@ namespace UnityEngine
 			Vector3 s = lossyScale;
 			return new Vector3(Div(local.x, s.x), Div(local.y, s.y), Div(local.z, s.z));
 		}
-		public Vector3 TransformDirection(Vector3 d) { return rotation * d; }
 
 		public void Translate(Vector3 d) { Translate(d, Space.Self); }
 		public void Translate(Vector3 d, Space space) { position += space == Space.World ? d : rotation * d; }
@@ -107,6 +100,5 @@ namespace UnityEngine
 			if (space == Space.Self) localRotation = localRotation * q; else rotation = q * rotation;
 		}
 		public void Rotate(float x, float y, float z) { Rotate(new Vector3(x, y, z)); }
-		public void LookAt(Vector3 target) { rotation = Quaternion.LookRotation(target - position); }
 	}
 }
