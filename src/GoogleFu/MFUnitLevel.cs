@@ -1312,6 +1312,7 @@ namespace GoogleFu
 			Rows.Add(new MFUnitLevelRow(@"BEHEMOTH_LIGHT","BEHEMOTH_LIGHT",@"1","0","0","0","0","0","3","0","ROTATE_DARK_LV1\nSPREAD_ICE_LV1\nMAGIC_ARROW_LV1",string.Empty,"0","0","0","CYCLOPS,1",string.Empty,string.Empty,string.Empty));
 			Rows.Add(new MFUnitLevelRow(@"BEHEMOTH_DARK","BEHEMOTH_DARK",@"1","0","0","0","0","0","3","0","ROTATE_DARK_LV1\nSPREAD_ICE_LV1\nMAGIC_ARROW_LV1",string.Empty,"0","0","0","CYCLOPS,1",string.Empty,string.Empty,string.Empty));
 		}
+
 		public static MFUnitLevel Instance { get { return instance; } }
 		static readonly MFUnitLevel instance = new MFUnitLevel();
 
@@ -1319,15 +1320,12 @@ namespace GoogleFu
 		{
 			return GetRow(rowName);
 		}
-		public MFUnitLevelRow GetRow(rowIds rowID)
-		{
-			return GetRow(rowID.ToString());
-		}
 		public MFUnitLevelRow GetRow(string rowString)
 		{
 			int index = System.Array.IndexOf(rowNames, rowString);
 			return index < 0 ? null : Rows[index];
 		}
+
     #region Nested
     /// <summary>
     /// The underlying type is int and no member has an explicit value, so each value is its
