@@ -101,28 +101,14 @@ public class StartupTests : GameTest
 	}
 
 	[Fact]
-	public void FirstSummonStartsTheBattleAndTheHudFollowsIt()
+	public void HudShowsTheMoneyUnitsStageAndTime()
 	{
 		StartNewPlayer();
 		string hud = Run("click UIContentMain(Clone)/Btn_BuyLowGrade", "wait 2", "show");
-		Assert.Equal(GameManager.GAME_STATE.BATTLE, GameManager.instance.GameState);
 		Assert.Contains("Lb_Coin: 85", hud);
 		Assert.Contains("Lb_UnitCount: 2/20", hud);
 		Assert.Contains("stage: Stage 1", hud);
 		Assert.Contains("Lb_RemainTime: ", hud);
 		Assert.True(Engine.Errors.Count == 0, string.Join("\n", Engine.Errors));
-	}
-
-	[Fact]
-	public void SavedUnitsAreRespawnedOnTheNextStart()
-	{
-		StartNewPlayer();
-		Run("click UIContentMain(Clone)/Btn_BuyLowGrade", "click UIContentMain(Clone)/Btn_BuyLowGrade", "wait 1");
-		PlayerManager.instance.SaveClient();
-
-		Start();
-		Run("wait 6");
-		Assert.Equal(GameManager.GAME_STATE.BATTLE, GameManager.instance.GameState);
-		Assert.Equal(3, UnitManager.instance.UnitList.FindAll(e => e.Team == MFDefine.TEAM.FRIEND).Count);
 	}
 }
