@@ -91,12 +91,6 @@ namespace UnityEngine
 			map[key] = value;
 			File.WriteAllLines(FilePath, map.Select(p => p.Key + "=" + p.Value));
 		}
-		public static string GetString(string key, string default_value = "")
-		{
-			string v;
-			return Load().TryGetValue(key, out v) ? v : default_value;
-		}
-		public static void Save() { }
 	}
 
 	/// <summary>Reads local files only: a path, or a file:// address.</summary>

@@ -184,19 +184,9 @@ namespace UnityEngine
 			if (b.enabled) Wake(mb); else Sleep(mb);
 		}
 
-		internal static void OnReparented(GameObject go, bool was, bool was_in_scene)
+		internal static void OnReparented(GameObject go, bool was)
 		{
-			bool in_scene = go.InScene;
-			if (in_scene && !was_in_scene)
-			{
-				foreach (GameObject g in Subtree(go))
-				{
-					if (!scene.Contains(g)) scene.Add(g);
-					foreach (Component c in g.components.ToList()) if (!(c is Transform)) OnComponentAdded(c);
-				}
-				return;
-			}
-			if (!in_scene) return;
+			if (!go.InScene) return;
 			bool now = go.activeInHierarchy;
 			if (now && !was) Activate(go);
 			else if (!now && was) Deactivate(go);
@@ -204,7 +194,7 @@ namespace UnityEngine
 
 		// ---- cloning (Instantiate) ----
 
-		internal static Object Clone(Object original, Transform parent)
+		internal static Object Clone(Object original)
 		{
 			if (original == null) throw new ArgumentException("The Object you want to instantiate is null.");
 			GameObject src = original is Component ? ((Component)original).gameObject : (GameObject)original;
@@ -214,7 +204,6 @@ namespace UnityEngine
 			copy.isPrefab = false;
 			foreach (KeyValuePair<Object, Object> pair in map.ToList())
 				if (pair.Key is Component && !(pair.Key is Transform)) CopyFields((Component)pair.Key, (Component)pair.Value, map);
-			if (parent != null) copy.transform.SetParent(parent, false);
 			// Now in the scene: the objects wake as they would on load.
 			foreach (GameObject g in Subtree(copy)) scene.Add(g);
 			foreach (GameObject g in Subtree(copy))

@@ -18,7 +18,6 @@ namespace UnityEngine
 
 		public virtual string name { get { return m_name; } set { m_name = value; } }
 
-		public int GetInstanceID() { return System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(this); }
 
 		/// <summary>A destroyed object compares equal to null, as in the engine.</summary>
 		public static bool operator ==(Object a, Object b)
@@ -30,18 +29,18 @@ namespace UnityEngine
 		public static bool operator !=(Object a, Object b) { return !(a == b); }
 		public static implicit operator bool(Object o) { return o != null; }
 		public override bool Equals(object o) { return this == o as Object; }
-		public override int GetHashCode() { return GetInstanceID(); }
+		public override int GetHashCode() { return System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(this); }
 		public override string ToString() { return name; }
 
-		public static Object Instantiate(Object original) { return Engine.Clone(original, null); }
+		public static Object Instantiate(Object original) { return Engine.Clone(original); }
 		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
 		{
-			Object clone = Engine.Clone(original, null);
+			Object clone = Engine.Clone(original);
 			Transform t = Engine.TransformOf(clone);
 			if (t != null) { t.position = position; t.rotation = rotation; }
 			return clone;
 		}
-		public static T Instantiate<T>(T original) where T : Object { return (T)Engine.Clone(original, null); }
+		public static T Instantiate<T>(T original) where T : Object { return (T)Engine.Clone(original); }
 
 		public static void Destroy(Object obj) { Engine.Destroy(obj, 0f); }
 		public static void Destroy(Object obj, float delay) { Engine.Destroy(obj, delay); }
@@ -115,11 +114,6 @@ namespace UnityEngine
 		public T[] GetComponents<T>() where T : class
 		{
 			return components.Where(c => !c.destroyed).OfType<T>().ToArray();
-		}
-		public T GetComponentInChildren<T>() where T : class { return GetComponentInChildren<T>(false); }
-		public T GetComponentInChildren<T>(bool include_inactive) where T : class
-		{
-			return GetComponentsInChildren<T>(include_inactive).FirstOrDefault();
 		}
 		public T[] GetComponentsInChildren<T>() where T : class { return GetComponentsInChildren<T>(false); }
 		public T[] GetComponentsInChildren<T>(bool include_inactive) where T : class
@@ -204,8 +198,6 @@ namespace UnityEngine
 		public T GetComponent<T>() where T : class { return m_gameObject.GetComponent<T>(); }
 		public Component GetComponent(Type type) { return m_gameObject.GetComponent(type); }
 		public T[] GetComponents<T>() where T : class { return m_gameObject.GetComponents<T>(); }
-		public T GetComponentInChildren<T>() where T : class { return m_gameObject.GetComponentInChildren<T>(); }
-		public T GetComponentInChildren<T>(bool include_inactive) where T : class { return m_gameObject.GetComponentInChildren<T>(include_inactive); }
 		public T[] GetComponentsInChildren<T>() where T : class { return m_gameObject.GetComponentsInChildren<T>(); }
 		public T[] GetComponentsInChildren<T>(bool include_inactive) where T : class { return m_gameObject.GetComponentsInChildren<T>(include_inactive); }
 		public T GetComponentInParent<T>() where T : class { return m_gameObject.GetComponentInParent<T>(); }

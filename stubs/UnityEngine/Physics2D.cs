@@ -14,7 +14,6 @@ namespace UnityEngine
 		public Rigidbody2D attachedRigidbody { get { return gameObject.GetComponentInParent<Rigidbody2D>(); } }
 		internal Vector2 Center { get { return transform.TransformPoint(offset); } }
 		internal float Scale { get { Vector3 s = transform.lossyScale; return Mathf.Max(Mathf.Abs(s.x), Mathf.Abs(s.y)); } }
-		public bool OverlapPoint(Vector2 p) { return Physics2D.Overlaps(this, p, 0f); }
 		public Bounds bounds
 		{
 			get
@@ -201,10 +200,7 @@ namespace UnityEngine
 		{
 			return Live().Where(c => (layer_mask & (1 << c.gameObject.layer)) != 0 && Overlaps(c, point, radius)).ToArray();
 		}
-		public static Collider2D OverlapPoint(Vector2 point, int layer_mask = ~0)
-		{
-			return OverlapCircleAll(point, 0f, layer_mask).FirstOrDefault();
-		}
+
 		public static RaycastHit2D[] CircleCastAll(Vector2 origin, float radius, Vector2 direction, float distance, int layer_mask)
 		{
 			// The game casts with no direction: every collider under the circle.

@@ -1,13 +1,10 @@
 // Stand-in for UnityEngine.Transform: parent and children, local and world position, rotation and
 // scale, lookups by name and path. Only the members the game calls.
-using System.Collections;
 using System.Collections.Generic;
 
 namespace UnityEngine
 {
-	public enum Space { World, Self }
-
-	public class Transform : Component, IEnumerable
+	public class Transform : Component
 	{
 		Transform m_parent;
 		internal List<Transform> children = new List<Transform>();
@@ -27,7 +24,7 @@ namespace UnityEngine
 			if (p == m_parent) return;
 			Vector3 pos = position, scale = lossyScale;
 			Quaternion rot = rotation;
-			bool was = gameObject.activeInHierarchy, was_in_scene = gameObject.InScene;
+			bool was = gameObject.activeInHierarchy;
 			if (m_parent != null) m_parent.children.Remove(this);
 			m_parent = p;
 			if (p != null) p.children.Add(this);
@@ -38,7 +35,7 @@ namespace UnityEngine
 				Vector3 ps = p == null ? Vector3.one : p.lossyScale;
 				localScale = new Vector3(Div(scale.x, ps.x), Div(scale.y, ps.y), Div(scale.z, ps.z));
 			}
-			Engine.OnReparented(gameObject, was, was_in_scene);
+			Engine.OnReparented(gameObject, was);
 		}
 		internal void parentInternal(Transform p) { m_parent = p; p.children.Add(this); }
 		static float Div(float a, float b) { return b == 0 ? a : a / b; }
@@ -46,7 +43,6 @@ namespace UnityEngine
 		public Transform root { get { Transform t = this; while (t.m_parent != null) t = t.m_parent; return t; } }
 		public int childCount { get { return children.Count; } }
 		public Transform GetChild(int index) { return children[index]; }
-		public IEnumerator GetEnumerator() { return new List<Transform>(children).GetEnumerator(); }
 
 		/// <summary>A direct child by name, or a path of names separated by '/'.</summary>
 		public Transform Find(string path)
@@ -89,16 +85,5 @@ namespace UnityEngine
 			Vector3 s = lossyScale;
 			return new Vector3(Div(local.x, s.x), Div(local.y, s.y), Div(local.z, s.z));
 		}
-
-		public void Translate(Vector3 d) { Translate(d, Space.Self); }
-		public void Translate(Vector3 d, Space space) { position += space == Space.World ? d : rotation * d; }
-		public void Translate(float x, float y, float z) { Translate(new Vector3(x, y, z)); }
-		public void Rotate(Vector3 euler) { Rotate(euler, Space.Self); }
-		public void Rotate(Vector3 euler, Space space)
-		{
-			Quaternion q = Quaternion.Euler(euler);
-			if (space == Space.Self) localRotation = localRotation * q; else rotation = q * rotation;
-		}
-		public void Rotate(float x, float y, float z) { Rotate(new Vector3(x, y, z)); }
 	}
 }
