@@ -42,8 +42,6 @@ public class EventDelegate
 public class UIWidget : MonoBehaviour
 {
 	public Color color = Color.white;
-	public int depth;
-	public int width = 100, height = 100;
 	public float alpha { get { return color.a; } set { color.a = value; } }
 	public void MakePixelPerfect() { }
 }
@@ -57,7 +55,6 @@ public class UISprite : UIWidget
 {
 	public string spriteName = string.Empty;
 	public float fillAmount = 1f;
-	public UIAtlas atlas;
 }
 
 public class UIAtlas : MonoBehaviour { }
@@ -65,12 +62,10 @@ public class UIAtlas : MonoBehaviour { }
 public class UIPanel : MonoBehaviour
 {
 	public float alpha = 1f;
-	public int depth;
 }
 
 public class UIButton : MonoBehaviour
 {
-	public static UIButton current;
 	public List<EventDelegate> onClick = new List<EventDelegate>();
 	public List<EventDelegate> onPress = new List<EventDelegate>();
 	[SerializeField] bool m_isEnabled = true;
@@ -85,15 +80,11 @@ public class UIButton : MonoBehaviour
 	/// <summary>What NGUI's touch handling does on a click.</summary>
 	public void Click()
 	{
-		current = this;
 		EventDelegate.Execute(onClick);
-		current = null;
 	}
 	public void Press()
 	{
-		current = this;
 		EventDelegate.Execute(onPress);
-		current = null;
 	}
 }
 
@@ -105,14 +96,9 @@ public class UIEventTrigger : MonoBehaviour
 	public void Press() { EventDelegate.Execute(onPress); }
 }
 
-public class UIProgressBar : UIWidget
+public class UISlider : UIWidget
 {
 	public float value = 1f;
-	public List<EventDelegate> onChange = new List<EventDelegate>();
-}
-
-public class UISlider : UIProgressBar
-{
 }
 
 public class UIToggle : MonoBehaviour
@@ -148,7 +134,6 @@ public class UIInput : MonoBehaviour
 public class UIScrollView : MonoBehaviour
 {
 	public void ResetPosition() { }
-	public void UpdatePosition() { }
 }
 
 public class UIGrid : MonoBehaviour
@@ -193,7 +178,6 @@ public class UIGrid : MonoBehaviour
 public abstract class UITweener : MonoBehaviour
 {
 	public enum Style { Once, Loop, PingPong }
-	public static UITweener current;
 	public Style style = Style.Once;
 	public float delay;
 	public float duration = 1f;
@@ -228,10 +212,7 @@ public abstract class UITweener : MonoBehaviour
 		Sample(factor);
 		if (!finished) return;
 		enabled = false;
-		UITweener prev = current;
-		current = this;
 		EventDelegate.Execute(onFinished);
-		current = prev;
 	}
 
 	public void Play(bool forward)
@@ -319,11 +300,4 @@ public static class NGUITools
 		}
 		return go;
 	}
-	public static GameObject AddChild(GameObject parent)
-	{
-		GameObject go = new GameObject("GameObject");
-		if (parent != null) go.transform.SetParent(parent.transform, false);
-		return go;
-	}
-	public static void SetActive(GameObject go, bool state) { if (go != null) go.SetActive(state); }
 }
