@@ -1,4 +1,4 @@
-// Stand-in for the engine's input: one pointer (mouse or first touch) and the back key, fed by the
+// Stand-in for the engine's input: one pointer (mouse or first touch), fed by the
 // host's typed commands (tap, drag, hold, press). A press on a collider sends it OnMouseUp on release.
 using System.Linq;
 
