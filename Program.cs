@@ -42,7 +42,6 @@ public static class Program
 		UiForm.UIContents.Clear();
 		UiForm.EscapeStack.Clear();
 		ItemBase.ItemList.Clear();
-		UnityEngine.Random.InitState(1);
 		BulletBase.FriendTimeScale = BulletBase.EnemyTimeScale = 1f;
 		SoundManager.IsMute = SoundManager.IsMuteBGM = false;
 		MFDefine.Language = MFDefine.LANGUAGE.EN;

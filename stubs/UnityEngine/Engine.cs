@@ -59,7 +59,7 @@ namespace UnityEngine
 			foreach (GameObject go in scene.Where(g => g.transform.parent == null && !g.destroyed).ToList()) DestroyNow(go);
 			scene.Clear(); behaviours.Clear(); coroutines.Clear(); invokes.Clear(); pendingDestroy.Clear();
 			pendingLevel = null; levels.Clear(); fixedAccumulator = 0; FrameCount = 0; QuitRequested = false; Errors.Clear();
-			Time.Reset(); Input.Reset(); Physics2D.Reset(); Resources.Reset();
+			Time.Reset(); Input.Reset(); Physics2D.Reset(); Resources.Reset(); Random.InitState(1);
 			Application.loadedLevelName = string.Empty;
 		}
 
