@@ -146,13 +146,19 @@ public class UpgradeTests : GameTest
 		return Run(string.Format(CultureInfo.InvariantCulture, "tap {0} {1}", 360 + 100 * p.x, 640 + 100 * p.y), "wait 1");
 	}
 
-	[Fact]
-	public void GemsAreEquippedUnequippedAndSoldFromUnitInfo()
+	/// <summary>A player at stage 20 with a Life and a Power gem; the first friend is returned.</summary>
+	UnitBase StartWithTwoGems()
 	{
 		StartOnStage(20);
 		AddGems("GEM_HP_1", 1);
 		AddGems("GEM_DPS_0", 1);
-		UnitBase unit = UnitManager.instance.UnitList.First(e => e.Team == MFDefine.TEAM.FRIEND && !e.IsMainUnit);
+		return UnitManager.instance.UnitList.First(e => e.Team == MFDefine.TEAM.FRIEND && !e.IsMainUnit);
+	}
+
+	[Fact]
+	public void GemsAreEquippedUnequippedAndSoldFromUnitInfo()
+	{
+		UnitBase unit = StartWithTwoGems();
 		double hp = unit.MaxHP;
 		TapUnit(unit);
 		string gems = Run("click Btn_OpenGem", "wait 2", "show");
@@ -183,10 +189,7 @@ public class UpgradeTests : GameTest
 	[Fact]
 	public void EquippingASecondGemFreesTheFirst()
 	{
-		StartOnStage(20);
-		AddGems("GEM_HP_1", 1);
-		AddGems("GEM_DPS_0", 1);
-		UnitBase unit = UnitManager.instance.UnitList.First(e => e.Team == MFDefine.TEAM.FRIEND && !e.IsMainUnit);
+		UnitBase unit = StartWithTwoGems();
 		double dps = unit.Total_Dps;
 		TapUnit(unit);
 		Run("click Btn_OpenGem", "wait 2", "click GemGrid/Btn_Gem 1", "wait 1", "click UIContentGemMenu(Clone)/Btn_Equip", "wait 1",
