@@ -96,7 +96,7 @@ public class UpgradeTests : GameTest
 
 		Run("click UIContentMixGem(Clone)/Btn_Mix", "wait 1");
 		Assert.Equal(1, Asset.GetGemCount(MFJewel.Instance.GetRow("GEM_HP_0")));
-		Assert.Empty(Asset.PlayerGems.Where(e => e.ID != "GEM_HP_0"));
+		Assert.DoesNotContain(Asset.PlayerGems, e => e.ID != "GEM_HP_0");
 		Assert.Equal(coin - 50, PlayerManager.Coin);
 		Assert.Contains("button UIContentMixGem(Clone)/Btn_Mix is disabled", Run("click UIContentMixGem(Clone)/Btn_Mix"));
 		Assert.Equal(new[] { "GEM_HP_0" }, Saved().PlayerGems.Select(e => e.ID));
