@@ -264,19 +264,14 @@ public class ServicesTests : GameTest
 	[Fact]
 	public void LanguageChangeRetranslatesOpenScreensAndIsSaved()
 	{
-		GoogleFu.MFLocalizationRow title = GoogleFu.MFLocalization.Instance.GetRow("MISSION");
-		string korean = title._kr;
-		title._kr = "Missions (KR)";
-		try
-		{
-			StartPlayer();
-			Assert.Contains("sLb_Title: Missions", Run("click Btn_Quest", "show"));
-			Run("click Btn_Option", "click Btn_Language", "click Btn_KR", "wait 1");
-			Assert.Contains("sLb_Title: Missions (KR)", Run("show"));
-			Restart();
-			Assert.Equal(MFDefine.LANGUAGE.KR, MFDefine.Language);
-		}
-		finally { title._kr = korean; }
+		StartPlayer();
+		Assert.Contains("sLb_Title: Missions", Run("click Btn_Quest", "show"));
+		Run("click Btn_Option", "click Btn_Language", "click Btn_KR", "wait 1");
+		Assert.Contains("sLb_Title: 미션", Run("show"));
+		Restart();
+		Assert.Contains("Lb_Language: 언어", Run("click Btn_Option", "show"));
+		Run("click Btn_Language", "click Btn_EN", "wait 1");
+		Assert.Contains("Lb_Language: Language", Run("click Btn_Option", "show"));
 	}
 
 	[Fact]
