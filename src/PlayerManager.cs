@@ -201,7 +201,7 @@ public class PlayerManager : MonoBehaviour
 
 		public bool RemoveGem(MFJewelRow row, int count) { return RemoveGem(row._id, count); }
 
-		public int GetGemCount(MFJewelRow row) { return GetGemCount(row, true); }
+		public int GetGemCount(MFJewelRow row) { return GetGemCount(row, false); }
 
 		public int GetGemCount(MFJewelRow row, bool include_equipped)
 		{
@@ -419,7 +419,9 @@ public class PlayerManager : MonoBehaviour
 		PlayerAsset.m_HPUpgradeLevel = 0;
 		PlayerAsset.PlayerSkills.ForEach(e => e.SkillLevel = 1);
 		PlayerAsset.BattleUnitInfos.Clear();
+		int old_score = GetScore();
 		SetStage(1, 1);
+		(UiForm.GetUI(MFDefine.UI_CONTENT_TYPE.MAIN) as UIContentMain).RefreshScore(old_score, GetScore());
 		if (GlobalStatManager.instance != null)
 			GlobalStatManager.instance.RefreshData();
 		OnChangedMoney();

@@ -366,7 +366,9 @@ public class StageManager : MonoBehaviour
 
         BackgroundManager.instance.ChangeHellBackground();
 
+        int old_score = PlayerManager.GetScore();
         OpenStage(retry_stage, 1);
+        MainUI.RefreshScore(old_score, PlayerManager.GetScore());
         GameManager.instance.ChangeState(GameManager.GAME_STATE.BATTLE);
 
         PlayerManager.instance.SaveClient(true);
@@ -472,6 +474,7 @@ public class StageManager : MonoBehaviour
     }
     private void CallbackOnLoadNextStage()
     {
+        int old_score = PlayerManager.GetScore();
         // Sub-stage 30 rolls over to sub-stage 1 of the next main stage.
         if (PlayerManager.PlayerAsset.m_SubStage >= 30)
         {
@@ -489,6 +492,7 @@ public class StageManager : MonoBehaviour
 
         OpenStage(PlayerManager.PlayerAsset.m_MainStage, PlayerManager.PlayerAsset.m_SubStage);
         GameManager.instance.ChangeState(GameManager.GAME_STATE.BATTLE);
+        MainUI.RefreshScore(old_score, PlayerManager.GetScore());
     }
 
     /// <summary>

@@ -287,6 +287,7 @@ public class BattleTests : GameTest
 			if (i == 0) Asset.m_SubStage = 29; // jumps to the boss once the stage talk has started
 		}
 		Assert.Contains("Monsters ahead! Summon your units!", seen);
+		Assert.Contains("Nobody gets past me!", seen);
 		Assert.Contains(MFUtil.Translation("TALK_BOSS"), seen);
 		Assert.Contains(seen, s => Friends.Any(f => f.Description.UnitDataRow._randommessage.Select(m => MFUtil.Translation(m)).Contains(s)));
 	}

@@ -101,7 +101,7 @@ public class StartupTests : GameTest
 	}
 
 	[Fact]
-	public void HudShowsTheMoneyUnitsStageAndTime()
+	public void HudShowsTheMoneyUnitsStageTimeAndScore()
 	{
 		StartNewPlayer();
 		string hud = Run("click UIContentMain(Clone)/Btn_BuyLowGrade", "wait 2", "show");
@@ -109,6 +109,9 @@ public class StartupTests : GameTest
 		Assert.Contains("Lb_UnitCount: 2/20", hud);
 		Assert.Contains("stage: Stage 1", hud);
 		Assert.Contains("Lb_RemainTime: ", hud);
+		string cleared = Run("wait 20", "show");	// sub-stage 1 is cleared meanwhile
+		Assert.Equal(2, PlayerManager.PlayerAsset.m_SubStage);
+		Assert.Contains("Lb_Score: 2", cleared);
 		Assert.True(Engine.Errors.Count == 0, string.Join("\n", Engine.Errors));
 	}
 }

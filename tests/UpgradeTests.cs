@@ -109,7 +109,8 @@ public class UpgradeTests : GameTest
 		PlayerManager.UseCoin(PlayerManager.Coin);
 		AddGems("GEM_STONE", 1);
 		AddGems("CATALYST_LIGHT", 5);
-		AddGems("GEM_DPS_0", 1);
+		AddGems("GEM_DPS_0", 2);
+		Asset.EquipGem(UnitManager.instance.UnitList[1].OrgID, "GEM_DPS_0");	// a worn gem is no material
 		AddGems("CATALYST_LIGHT", 5);	// 10 are asked for beside 2 power gems: one is short
 		string normal = Run("click UIContentMain(Clone)/Btn_Gem", "wait 1", "show");
 		Assert.Contains("Lb_Mix: Not enough coins", normal);
