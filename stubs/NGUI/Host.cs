@@ -8,6 +8,7 @@
 //   tap X Y                touches the screen at pixel (X, Y), origin bottom left, 720x1280
 //   drag X1 Y1 X2 Y2       touches at the first point, moves to the second, releases
 //   hold X Y S             touches and holds for S seconds
+//   type NAME TEXT         sets the text of the active UIInput named NAME
 //   show                   prints what the screen shows
 //   quit                   ends the program
 using System;
@@ -64,6 +65,12 @@ public static class Host
 				Input.Press(new Vector2(F(a[1]), F(a[2])));
 				Engine.Run(F(a[3]));
 				Input.Release();
+				Engine.Tick();
+				return string.Empty;
+			case "type":
+				UIInput field = Engine.SceneObjects().Where(g => g.name == a[1] && g.activeInHierarchy).Select(g => g.GetComponent<UIInput>()).FirstOrDefault(c => c != null);
+				if (field == null) return "no text field " + a[1];
+				field.value = string.Join(" ", a.Skip(2));
 				Engine.Tick();
 				return string.Empty;
 			case "show": return Show();
@@ -137,6 +144,8 @@ public static class Host
 		if (button != null) lines.Add("  [" + t.name + "]" + (button.isEnabled ? string.Empty : " (disabled)"));
 		UIToggle toggle = t.gameObject.GetComponent<UIToggle>();
 		if (toggle != null) lines.Add("  [" + t.name + "] " + (toggle.value ? "on" : "off"));
+		UIInput input = t.gameObject.GetComponent<UIInput>();
+		if (input != null) lines.Add("  " + t.name + " (text field): " + input.value);
 		for (int i = 0; i < t.childCount; i++) Describe(t.GetChild(i), lines);
 	}
 }

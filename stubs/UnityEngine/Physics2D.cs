@@ -180,6 +180,8 @@ namespace UnityEngine
 
 		static void Report(Collider2D a, Collider2D b, Vector2 normal, string phase)
 		{
+			// A body that changed layer earlier in this step (a unit that died) may now be on an ignored pair.
+			if (ignoredLayers.Contains((a.gameObject.layer, b.gameObject.layer))) return;
 			if (a.isTrigger || b.isTrigger)
 			{
 				Send(a.gameObject, "OnTrigger" + phase + "2D", b);
