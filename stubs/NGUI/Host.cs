@@ -68,7 +68,7 @@ public static class Host
 				Engine.Tick();
 				return string.Empty;
 			case "type":
-				UIInput field = Engine.SceneObjects().Where(g => g.name == a[1] && g.activeInHierarchy).Select(g => g.GetComponent<UIInput>()).FirstOrDefault(c => c != null);
+				UIInput field = Named(a[1]).Select(g => g.GetComponent<UIInput>()).FirstOrDefault(c => c != null);
 				if (field == null) return "no text field " + a[1];
 				field.value = string.Join(" ", a.Skip(2));
 				Engine.Tick();
@@ -79,12 +79,16 @@ public static class Host
 		return "unknown command: " + command;
 	}
 
-	static string Touch(string name, bool press, int nth)
+	/// <summary>The active objects named NAME, or Parent/NAME: those under an object named Parent.</summary>
+	static IEnumerable<GameObject> Named(string name)
 	{
 		string[] path = name.Split('/');
-		string target = path[path.Length - 1];
-		List<MonoBehaviour> found = Engine.SceneObjects()
-			.Where(g => g.name == target && g.activeInHierarchy && (path.Length == 1 || HasAncestor(g.transform, path[0])))
+		return Engine.SceneObjects().Where(g => g.name == path[path.Length - 1] && g.activeInHierarchy && (path.Length == 1 || HasAncestor(g.transform, path[0])));
+	}
+
+	static string Touch(string name, bool press, int nth)
+	{
+		List<MonoBehaviour> found = Named(name)
 			.SelectMany(g => g.GetComponents<MonoBehaviour>()).Where(c => c is UIButton || c is UIEventTrigger || c is UIToggle).ToList();
 		if (found.Count < nth) return "no button " + name + (nth > 1 ? " " + nth : string.Empty);
 		MonoBehaviour hit = found[nth - 1];

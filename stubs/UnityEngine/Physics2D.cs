@@ -102,6 +102,8 @@ namespace UnityEngine
 			else { ignoredLayers.Remove((a, b)); ignoredLayers.Remove((b, a)); }
 		}
 
+		static bool Ignored(Collider2D a, Collider2D b) { return ignoredLayers.Contains((a.gameObject.layer, b.gameObject.layer)); }
+
 		static IEnumerable<Collider2D> Live()
 		{
 			return colliders.Where(c => !c.destroyed && c.enabled && c.gameObject.activeInHierarchy).ToList();
@@ -162,7 +164,7 @@ namespace UnityEngine
 				for (int j = i + 1; j < live.Count; j++)
 				{
 					Collider2D a = live[i], b = live[j];
-					if (a.gameObject == b.gameObject || ignoredLayers.Contains((a.gameObject.layer, b.gameObject.layer))) continue;
+					if (a.gameObject == b.gameObject || Ignored(a, b)) continue;
 					if (a.attachedRigidbody == null && b.attachedRigidbody == null) continue;
 					Vector2 normal;
 					if (!Touch(a, b, out normal)) continue;
@@ -181,7 +183,7 @@ namespace UnityEngine
 		static void Report(Collider2D a, Collider2D b, Vector2 normal, string phase)
 		{
 			// A body that changed layer earlier in this step (a unit that died) may now be on an ignored pair.
-			if (ignoredLayers.Contains((a.gameObject.layer, b.gameObject.layer))) return;
+			if (Ignored(a, b)) return;
 			if (a.isTrigger || b.isTrigger)
 			{
 				Send(a.gameObject, "OnTrigger" + phase + "2D", b);
