@@ -586,7 +586,7 @@ public class UIContentUnitInfo : UiForm
 
         LbHp.text = MFUtil.GetFloatString(TargetUnit.HP) + " / " + MFUtil.GetFloatString(TargetUnit.MaxHP) + (add_hp > 0 ? "(+" + MFUtil.GetFloatString(add_hp) + ")" : string.Empty);
         LbDPS.text = MFUtil.GetFloatString(TargetUnit.Total_Dps) + (add_dps > 0 ? "(+" + MFUtil.GetFloatString(add_dps) + ")" : string.Empty);
-        LbEvade.text = TargetUnit.EvadePercent.ToString("N0") + "%" + ((TargetUnit.Add_EvadePercent > 0) ? ("(+" + TargetUnit.Add_EvadePercent.ToString("N0") + "%)") : string.Empty);
+        LbEvade.text = TargetUnit.Total_EvadePercent.ToString("N0") + "%" + ((TargetUnit.Add_EvadePercent > 0) ? ("(+" + TargetUnit.Add_EvadePercent.ToString("N0") + "%)") : string.Empty);
         LbCritical.text = TargetUnit.TotalCriticalPercent.ToString("N0") + "%" + ((TargetUnit.AddCriticalPercent > 0) ? ("(+" + TargetUnit.AddCriticalPercent.ToString("N0") + "%)") : string.Empty);
         LbLevel.text = TargetUnit.Level.ToString("N0");
 
@@ -968,9 +968,8 @@ public class UIContentUnitInfo : UiForm
                 if (can_open)
                 {
                     // Grade 5 results are capped at three friendly non-main grade-5 units in total
-                    // and at one unit of this id; grade 6 is capped at one. These caps set is_lock
-                    // only, so with can_open still true the button's state comes from materials
-                    // and coin.
+                    // and at one unit of this id; grade 6 is capped at one. A full cap sets is_lock,
+                    // which keeps the mix button disabled.
                     if (row_result._grade == 5)
                     {
                         if(UnitManager.instance.UnitList.Where(e => !e.IsMainUnit && e.Team == MFDefine.TEAM.FRIEND && e.GradeLevel == 5).Count() >= 3)
@@ -1006,7 +1005,7 @@ public class UIContentUnitInfo : UiForm
             }
 
             bool is_enough_coin = PlayerManager.Coin >= mix_row._price;
-            bool can_mix = can_open && is_exist_recipe && is_enough_coin;
+            bool can_mix = can_open && !is_lock && is_exist_recipe && is_enough_coin;
             btn_mix.isEnabled = can_mix;
             var cost_title = is_enough_coin ? MFUtil.Translation("MIX") : MFUtil.Translation("LOW_GOLD");
             var lb_mix = MFUtil.MakeLabel(btn_mix.gameObject, "Lb_Mix");

@@ -213,6 +213,26 @@ public class UnitsTests : GameTest
 	}
 
 	[Fact]
+	public void FullGradeFiveAndSixCapsLockTheMix()
+	{
+		StartBattle();
+		PlayerManager.PlayerAsset.m_MainStage = 2;
+		PlayerManager.PlayerAsset.m_DpsUpgradeLevel = PlayerManager.PlayerAsset.m_HPUpgradeLevel = 19;
+		PlayerManager.GiveCoin(30000);
+		Spawn("VOLTEX_SS", 0f, 3f);
+		Spawn("SUN_GOD_SSS", 0f, -4f);
+		UnitBase angel = Spawn("ANGEL_S", 2.5f, 1f);
+		Spawn("PHOENIX_S", -2.5f, 1f);
+		UnitBase behemoth = Spawn("BEHEMOTH_SS", 2.5f, 3f);
+		Assert.Contains("[Btn_Mix] (disabled)", Tap(angel));
+		Run("click UIContentUnitInfo(Clone)/Btn_Mix", "wait 2", "click UIContentUnitInfo(Clone)/Btn_Close");
+		Assert.Contains("[Btn_Mix] (disabled)", Tap(behemoth));
+		Run("click UIContentUnitInfo(Clone)/Btn_Mix", "wait 2");
+		Assert.Equal(1, Count("VOLTEX_SS"));
+		Assert.Equal(1, Count("SUN_GOD_SSS"));
+	}
+
+	[Fact]
 	public void MixRunsOnlyTheTappedUnitsRecipeAndMixedUnitsMixAgain()
 	{
 		StartBattle();
