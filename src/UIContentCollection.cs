@@ -83,13 +83,12 @@ public class UIContentCollection : UiForm
 
         reward_btns.Clear();
 
-        // The denominator counts only anchor-team mutants while the numerator counts every owned
-        // mutant, so the rate can exceed 100 when other mutants are owned. Zero anchor mutants
-        // divides by zero and shows infinity or NaN.
+        // Both counts take only anchor-team mutants, so other owned mutants do not push the rate
+        // above 100. With no anchor mutants in the table the rate is 0.
         int all_anchormutants_count = GoogleFu.MFUnit.Instance.Rows.Count(e => e._team == (int)MFDefine.UNIT_TEAM.ANCHORMUTANT && e._ismutant == true);
         List<GoogleFu.MFUnitRow> collected_unit_datas = GoogleFu.MFUnit.Instance.Rows.Where(e => e._ismutant == true && player_info.PlayerMutants.Exists(d => d.MutantID == e._id)).ToList();
         // Example: 3 owned out of 12 gives 25.0 after the "N1" format.
-        float collect_rate = ((float)player_info.PlayerMutants.Count / (float)all_anchormutants_count) * 100.0f;
+        float collect_rate = all_anchormutants_count == 0 ? 0f : ((float)collected_unit_datas.Count(e => e._team == (int)MFDefine.UNIT_TEAM.ANCHORMUTANT) / (float)all_anchormutants_count) * 100.0f;
 
         LbTitle.text = MFUtil.Translation("MUTANT_COLLECTION");
         LbDesc.text = MFUtil.Translation("DESCRIPTION") + " : " + MFUtil.Translation("COLLECTION_DESC_TEXT");

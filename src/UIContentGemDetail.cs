@@ -128,8 +128,9 @@ public class UIContentGemDetail : UiForm
         }
         else
         {
-            // MtrlRow1 and MtrlRow2 keep their old values here, so the material buttons still
-            // navigate to the previous gem's materials.
+            // The material rows are cleared, so the material buttons do nothing for this gem.
+            MtrlRow1 = null;
+            MtrlRow2 = null;
             Lb_Mtrl1.text = string.Empty;
             Lb_Mtrl2.text = string.Empty;
 

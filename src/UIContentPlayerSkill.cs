@@ -158,7 +158,7 @@ public class UIContentPlayerSkill : UiForm {
             if(SkillData.RemainTime <= 0)
                 LbRemainTime.text = string.Empty;
             else {
-                float remain_time = SkillData.RemainTime / 60;
+                float remain_time = Mathf.Floor(SkillData.RemainTime / 60);
                 float remain_time_seconds = 0;
                 if (remain_time > 1)
                     remain_time_seconds = SkillData.RemainTime - (60 * remain_time);
