@@ -6,8 +6,8 @@ public static class MFUnitUtil
     {
         int grade = 1;
         // Random.Range with ints excludes the max, so the roll is 0..99. The bonus is truncated to
-        // int and added, so a positive bonus raises the roll.
-        int randomValue = Random.Range(0, 100) + (GlobalStatManager.instance != null ? (int)GlobalStatManager.instance.AddRandomPackPercent : 0);
+        // int and subtracted, so a positive bonus lowers the roll toward the higher grades.
+        int randomValue = Random.Range(0, 100) - (GlobalStatManager.instance != null ? (int)GlobalStatManager.instance.AddRandomPackPercent : 0);
 
         // Lower rolls give higher grades. With no bonus: grade 4 is 1%, grade 3 is 2% (1..2),
         // grade 2 is 17% (3..19), and grade 1 is 80%.

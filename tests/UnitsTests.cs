@@ -59,6 +59,15 @@ public class UnitsTests : GameTest
 	}
 
 	[Fact]
+	public void RandomPackBonusRaisesTheMidGrade()
+	{
+		StartNewPlayer();
+		GlobalStatManager.instance.AddRandomPackPercent = 20;
+		Random.InitState(1);
+		Assert.Contains(Enumerable.Range(0, 50).Select(i => MFUnitUtil.GetRandomGrade()), g => g > 1);
+	}
+
+	[Fact]
 	public void SummonButtonsNeedThePriceAndAFreeSlot()
 	{
 		StartNewPlayer();
