@@ -381,6 +381,17 @@ public class UnitsTests : GameTest
 	}
 
 	[Fact]
+	public void MutantAboveLevelFiveKeepsItsProjectile()
+	{
+		StartBattle();
+		Spawn("DRAGON_ELF_A", 2.5f, 1f);
+		PlayerManager.PlayerAsset.PlayerMutants.Find(e => e.MutantID == "DRAGON_ELF_A").MutantLevel = 6;
+		UnitBase elf = Spawn("DRAGON_ELF_A", -2.5f, 1f);
+		Assert.Equal(6, elf.Level);
+		Assert.Equal(1, elf.EmitterCount);
+	}
+
+	[Fact]
 	public void MutantLevelUpStopsWhenShortOfSoulStonesAndAtMax()
 	{
 		StartBattle();
