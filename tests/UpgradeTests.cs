@@ -139,6 +139,14 @@ public class UpgradeTests : GameTest
 		Assert.DoesNotContain("Lb_Mtrl_1: Gem Stone", stone);
 	}
 
+	[Fact]
+	public void JewelRowReadsItsRaceColumnAsItsValues()
+	{
+		MFJewelRow row = new MFJewelRow("GEM_X", "X", "0", "Items/ItemGem", "x", "true", "0", "5", "", "", "1, 2", "1", "20");
+		Assert.Equal("1,2", row.GetStringDataByIndex(10));
+		Assert.Equal("1,2", row.GetStringData("race"));
+	}
+
 	// ---- J25 ----
 
 	string TapUnit(UnitBase unit)

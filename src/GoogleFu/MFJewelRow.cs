@@ -142,7 +142,7 @@ namespace GoogleFu
 				__result = _param1.ToString();
 				break;
 			case 10:
-				__result = _race.ToString();
+				__result = string.Join(",", _race);
 				break;
 			case 11:
 				__result = _sellpricetype.ToString();
@@ -192,7 +192,7 @@ namespace GoogleFu
 				__result = _param1.ToString();
 				break;
 			case "race":
-				__result = _race.ToString();
+				__result = string.Join(",", _race);
 				break;
 			case "sellpricetype":
 				__result = _sellpricetype.ToString();
@@ -221,7 +221,7 @@ namespace GoogleFu
 			__string += "{gemvalue : " + _gemvalue.ToString() + "} ";
 			__string += "{description : " + _description.ToString() + "} ";
 			__string += "{param1 : " + _param1.ToString() + "} ";
-			__string += "{race : " + _race.ToString() + "} ";
+			__string += "{race : " + string.Join(",", _race) + "} ";
 			__string += "{sellpricetype : " + _sellpricetype.ToString() + "} ";
 			__string += "{sellpriceamount : " + _sellpriceamount.ToString() + "} ";
 			return __string;
