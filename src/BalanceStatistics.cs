@@ -409,11 +409,13 @@ public class BalanceStatistics : MonoBehaviour
 	{
 		List<MFMixRow> mix_list = MFMix.Instance.Rows ;
 		// Recipes are checked from most to least expensive. The function returns true on the first
-		// recipe whose materials are held but whose price is above the coin.
+		// recipe whose materials are all held but whose price is above the coin.
 		mix_list = mix_list.OrderByDescending(e => e._price).ToList();
 		
 		foreach(var mix_row in mix_list)
 		{
+			bool is_found_all_materials = true;
+			
 			for (int i = 0 , i_max = mix_row._materialunitlist.Count; i < i_max; ++i) 
 			{
 				string mtrl_id = mix_row._materialunitlist[i];
@@ -427,14 +429,15 @@ public class BalanceStatistics : MonoBehaviour
  				if(unit_list.Count(e => e.UnitDataRow._race == mtrl_row._race &&
 					e.UnitDataRow._grade == mtrl_row._grade) < target_count)
 				{
-					continue;
+					is_found_all_materials = false;
+					break;
 				}
-				
-				//합칠 수 있는 재료는 있지만 코인이 부족하면
-				if(mix_row._price > current_coin)
-				{
-					return true;
-				}
+			}
+			
+			//합칠 수 있는 재료는 있지만 코인이 부족하면
+			if(is_found_all_materials && mix_row._price > current_coin)
+			{
+				return true;
 			}
 		}
 		return false;

@@ -414,4 +414,16 @@ public class ServicesTests : GameTest
 		flag.SetActive(false);
 		Assert.False(target.activeSelf);
 	}
+
+	[Fact]
+	public void BalanceSavesUpOnlyForAMixWhoseMaterialsAreAllHeld()
+	{
+		StartPlayer();
+		BalanceStatistics statistics = new GameObject("BalanceStatistics").AddComponent<BalanceStatistics>();
+		var is_low = typeof(BalanceStatistics).GetMethod("IsLowCoinForMixFromHighGrade", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+		var angel = UnitDescription.UnitDescriptionMap["ANGEL_S"];
+		var phoenix = UnitDescription.UnitDescriptionMap["PHOENIX_S"];
+		Assert.False((bool)is_low.Invoke(statistics, new object[] { new System.Collections.Generic.List<UnitDescription> { angel }, 100 }));
+		Assert.True((bool)is_low.Invoke(statistics, new object[] { new System.Collections.Generic.List<UnitDescription> { angel, phoenix }, 100 }));
+	}
 }
