@@ -41,7 +41,7 @@ public class Unit : UnitBase
     {
         get
         {
-            // This is resolved lazily and cached for the life of the unit. A mutant maps to the
+            // This is resolved lazily and cached until the next Initialize. A mutant maps to the
             // non-mutant description with the same grade and race. If no such entry exists, Find
             // returns null and the lookup runs again on the next read.
             if (m_OrgDescription == null)
@@ -189,8 +189,8 @@ public class Unit : UnitBase
     {
         get
         {
-            // Negative means not loaded yet. The grade lookup runs once, and a grade value of 0 or
-            // more stays cached.
+            // Negative means not loaded yet. The grade lookup runs once per Initialize, and a grade
+            // value of 0 or more stays cached until then.
             if (m_GradeDps < 0)
                 m_GradeDps = MFUnitUtil.GetGradeDps(Description.UnitDataRow._grade);
 
@@ -478,6 +478,9 @@ public class Unit : UnitBase
         Description = desc;
         LevelDescription = desc.GetLevelDescription(level);
         m_Level = level;
+        // The values cached from an earlier description are looked up again for this one.
+        m_OrgDescription = null;
+        m_GradeDps = -1;
 
         // The team is set before SetHP, because Add_HP depends on whether the unit is an enemy.
         Initialize(team);

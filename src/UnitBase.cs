@@ -260,10 +260,9 @@ public abstract class UnitBase : MonoBehaviour
     public bool IsStun { get { return IsUnitState(STATUS.STUN); } }
 
     /// <summary>
-    /// IsUnitState needs every flag in the mask, so capture is blocked only when STUN, TAKEN and
-    /// HIDE are all set at once.
+    /// Capture is blocked when any one of STUN, TAKEN and HIDE is set.
     /// </summary>
-    public bool IsEnableCapture { get { return !IsUnitState(STATUS.STUN | STATUS.TAKEN | STATUS.HIDE) && !IsMainUnit; } }
+    public bool IsEnableCapture { get { return !IsUnitState(STATUS.STUN) && !IsUnitState(STATUS.TAKEN) && !IsUnitState(STATUS.HIDE) && !IsMainUnit; } }
 
     public bool IsSpawned { get { return IsUnitState(STATUS.SPAWNED); } }
 
@@ -777,10 +776,10 @@ public abstract class UnitBase : MonoBehaviour
         float step = duration / tick_count;
 
         int current_tick_count = 0;
-        // The loop runs for 0..tick_count inclusive, so it heals tick_count + 1 times. For
-        // example, total 100 over 4 ticks heals 25 five times, 125 in all. A tick_count of zero
-        // divides by zero: the double gives infinity and the float step does too.
-        while (current_tick_count <= tick_count)
+        // The loop heals tick_count times. For example, total 100 over 4 ticks heals 25 four
+        // times, 100 in all. A tick_count of zero divides by zero: the double gives infinity and
+        // the float step does too.
+        while (current_tick_count < tick_count)
         {
             Healed(tick_damage, transform.position + Vector3.up, null);
             yield return new WaitForSeconds(step);
@@ -811,10 +810,10 @@ public abstract class UnitBase : MonoBehaviour
         float step = duration / tick_count;
 
         int current_tick_count = 0;
-        // As with regen, this runs tick_count + 1 times, so the damage dealt is total_damage /
-        // tick_count * (tick_count + 1). Each tick goes through Damaged, so it is skipped outside
-        // battle mode or while UNBEATABLE, and AddDamagePercent is applied to it.
-        while (current_tick_count <= tick_count)
+        // As with regen, this runs tick_count times, so the damage dealt is total_damage. Each
+        // tick goes through Damaged, so it is skipped outside battle mode or while UNBEATABLE,
+        // and AddDamagePercent is applied to it.
+        while (current_tick_count < tick_count)
         {
             // Clearing POISON from outside ends every running poison coroutine on its next tick,
             // whatever its own remaining count.

@@ -66,6 +66,7 @@ public class UnitManager : MonoBehaviour
 		if(instance != null)
 		{
 			Destroy(gameObject);
+			return;
 		}
 		instance = this;
 

@@ -59,6 +59,17 @@ public class BattleTests : GameTest
 	}
 
 	[Fact]
+	public void ASecondUnitManagerLeavesTheLiveOneInPlace()
+	{
+		StartNewPlayer();
+		UnitManager live = UnitManager.instance;
+		new GameObject("UnitManager", typeof(UnitManager));
+		Run("wait 0.5", "click UIContentMain(Clone)/Btn_BuyLowGrade", "wait 0.5");
+		Assert.Same(live, UnitManager.instance);
+		Assert.Single(Friends);
+	}
+
+	[Fact]
 	public void J6_SubStagesFollowEachOtherUpToTheBossOnSubStage30()
 	{
 		// Sub-stage 28 is set before the first summon; coins for five summons are given.
@@ -255,6 +266,20 @@ public class BattleTests : GameTest
 	}
 
 	[Fact]
+	public void AStunnedTakenOrHiddenUnitCannotBeCaptured()
+	{
+		StartBattle();
+		UnitBase unit = Friends[0];
+		Assert.True(unit.IsEnableCapture);
+		foreach (UnitBase.STATUS status in new[] { UnitBase.STATUS.STUN, UnitBase.STATUS.TAKEN, UnitBase.STATUS.HIDE })
+		{
+			unit.AddUnitStatus(status);
+			Assert.False(unit.IsEnableCapture);
+			unit.RemoveUnitState(status);
+		}
+	}
+
+	[Fact]
 	public void J27_TappingDroppedItemsPicksThemUp()
 	{
 		// Stage 20 is set before the first summon, so gems can drop.
@@ -319,5 +344,25 @@ public class BattleTests : GameTest
 		Run("wait 60");
 		Assert.True(Asset.m_MainStage > 16);
 		Assert.Empty(Engine.Errors);
+	}
+
+	[Fact]
+	public void RegenerationAndPoisonGiveTheirTotalInTickCountTicks()
+	{
+		// A copy raises no spawn event, so no battle starts and no enemy shoots; its own restore
+		// first runs a second after it is spawned.
+		StartNewPlayer();
+		UnitBase unit = UnitManager.instance.SpawnCopyUnit("ELF_D", 1, MFDefine.TEAM.FRIEND, 10f);
+		double max = unit.MaxHP;
+		unit.HP = max * 0.1;
+		unit.SetRegenerate(0.2f, max * 0.4, 4);
+		Run("wait 0.4");
+		Assert.Equal(max * 0.5, unit.HP, 3);
+		// Poison hurts only in battle mode, which GameManager's Update would turn off again here.
+		GameManager.instance.enabled = false;
+		GameManager.instance.IsBattleMode = true;
+		unit.SetPoison(0.2f, max * 0.2, 4);
+		Run("wait 0.4");
+		Assert.Equal(max * 0.3, unit.HP, 3);
 	}
 }

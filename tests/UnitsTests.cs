@@ -258,6 +258,18 @@ public class UnitsTests : GameTest
 	}
 
 	[Fact]
+	public void InitializeAgainTakesTheNewGradeAndOrgID()
+	{
+		StartBattle();
+		Unit unit = (Unit)Spawn("ELF_D", 2.5f, 1f);
+		Assert.Equal("ELF_D", unit.OrgID);
+		Assert.Equal(MFUnitUtil.GetGradeDps(0), unit.GradeDps);
+		unit.Initialize(UnitManager.instance.GetUnitDescByID("ELF_C_M"), 1, MFDefine.TEAM.FRIEND);
+		Assert.Equal("ELF_C", unit.OrgID);
+		Assert.Equal(MFUnitUtil.GetGradeDps(1), unit.GradeDps);
+	}
+
+	[Fact]
 	public void J18_SellRemovesTheUnitAndPays()
 	{
 		StartBattle();
