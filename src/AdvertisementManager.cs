@@ -52,7 +52,7 @@ public class AdvertisementManager : MonoBehaviour
             Vector3.right * Random.Range(-3f, 3f)
 				+ Vector3.down * Random.Range(-1f, -3f);
 
-		var go = ResourceLoader.QuickInstantiate("Items/ItemBox", spawn_pos, ResourceLoader.LOAD_OPTION.NONE);
+		var go = ResourceLoader.QuickInstantiate("Items/ItemBox", target_pos, ResourceLoader.LOAD_OPTION.NONE);
 		go.AddComponent<ItemAdvertisement>();
 
         // Dropping restarts the timer, so boxes keep coming for the life of this object.

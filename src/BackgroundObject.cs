@@ -13,7 +13,7 @@ public class BackgroundObject : MonoBehaviour {
 	}
 
 	void FixedUpdate () {
-		transform.position += Direction * Speed * Time.smoothDeltaTime;
+		transform.position += Direction * Speed * Time.fixedDeltaTime;
 
 		// Wraps only the y coordinate back to the start marker, so x and z stay where they are.
 		if (transform.position.y < BackgroundManager.TFEnd.position.y) {

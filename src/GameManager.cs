@@ -306,9 +306,9 @@ public class GameManager : MonoBehaviour
                 foreach (var unit in race_list)
                 {
                     unit.SetGrab(true, true);
-                    // The held unit is in race_list too, so it gets added to the list a second
-                    // time.
-                    SelectedUnitList.Add(unit);
+                    // The held unit is in race_list too, and is already in the list.
+                    if (unit != selected_unit)
+                        SelectedUnitList.Add(unit);
                 }
             }
         }

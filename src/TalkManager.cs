@@ -94,7 +94,10 @@ public class TalkManager : MonoBehaviour
                 continue;
             }          
 
-            TalkList.Enqueue(new TalkInfo(CurrentTalkRow._talk[i]));   
+            // A line with an unknown identifier is left out.
+            TalkInfo talk = new TalkInfo(CurrentTalkRow._talk[i]);
+            if (talk.IsValid)
+                TalkList.Enqueue(talk);
         }
         // Restarts by name, so a stage's talk replaces any talk still playing.
         StopCoroutine("CTalk");
