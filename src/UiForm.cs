@@ -356,11 +356,12 @@ public class UiForm : MonoBehaviour
 	public virtual void Open ()
 	{
 		// An already open form only re-runs OnOpen, so open listeners and the forward tween are
-		// not repeated.
+		// not repeated; a form still playing its close tween runs them to open again.
 		if( this.gameObject.activeSelf )
 		{
 			OnOpen ();
-			return;
+			if (false == WillBeHide)
+				return;
 		}
 
 		// Open listeners run before the object is activated.

@@ -101,6 +101,23 @@ public class StartupTests : GameTest
 	}
 
 	[Fact]
+	public void LoadingOpenedAgainWhileClosingStaysOpen()
+	{
+		Start();
+		Run("wait 1", "click Btn_EN");
+		UiForm loading = UiForm.GetUI(MFDefine.UI_CONTENT_TYPE.LOADING);
+		for (int i = 0; i < 60 && !loading.WillBeHide; i++) Run("wait 0.1");
+		Assert.True(loading.IsActivated() && loading.WillBeHide);
+
+		UiForm.OpenUI(MFDefine.UI_CONTENT_TYPE.LOADING, GameManager.GAME_STATE.START_GAME);
+		Run("wait 1");
+		Assert.True(loading.IsActivated());
+		Run("wait 4");
+		Assert.False(loading.IsActivated());
+		Assert.Equal(GameManager.GAME_STATE.READY_FOR_BATTLE, GameManager.instance.GameState);
+	}
+
+	[Fact]
 	public void HudShowsTheMoneyUnitsStageTimeAndScore()
 	{
 		StartNewPlayer();
