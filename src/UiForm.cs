@@ -437,10 +437,14 @@ public class UiForm : MonoBehaviour
         }
 
         T tobj = null;
-        // With alwaysnew true this returns null even when the object is found.
+        // With alwaysnew true a new component is added even when the object has one.
         if (false == alwaysnew)
         {
             tobj =  obj.GetComponent<T>();
+        }
+        else
+        {
+            tobj = obj.AddComponent<T>();
         }
 
         return tobj;

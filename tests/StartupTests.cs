@@ -131,4 +131,14 @@ public class StartupTests : GameTest
 		Assert.Contains("Lb_Score: 2", cleared);
 		Assert.True(Engine.Errors.Count == 0, string.Join("\n", Engine.Errors));
 	}
+
+	[Fact]
+	public void AClickAddedByNameRunsOnTheClick()
+	{
+		StartNewPlayer();
+		int clicks = 0;
+		UiForm.GetUI(MFDefine.UI_CONTENT_TYPE.MAIN).AddButtonOnClick("Lb_Coin", () => clicks++);
+		Run("click UIContentMain(Clone)/Lb_Coin");
+		Assert.Equal(1, clicks);
+	}
 }
