@@ -297,7 +297,7 @@ public class UiForm : MonoBehaviour
     {
         WillBeHide = false;
 
-        if (TweenList == null)
+        if (TweenList == null || TweenList.Length == 0)
         {
             OnTweenEnded();
             return;
@@ -312,7 +312,7 @@ public class UiForm : MonoBehaviour
     {
         WillBeHide = true;
 
-        if (TweenList == null)
+        if (TweenList == null || TweenList.Length == 0)
         {
             OnTweenEnded();
             return;
