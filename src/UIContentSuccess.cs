@@ -65,7 +65,7 @@ public class UIContentSuccess : UiForm
         Lb_Score = MakeLabel("Lb_Score");
         Lb_Message = MakeLabel("Lb_SuccessGuide");
         Lb_Ok = MakeLabel("Lb_Ok");
-        BtnOK = MakeButton("Btn_OK", new EventDelegate.Callback(OnConfirmNextStage));
+        BtnOK = MakeButton("Btn_OK");
         BtnGiveupOK = MakeButton("Btn_Giveup_OK", new EventDelegate.Callback(OnNextStage));
         BtnGiveupCancel = MakeButton("Btn_Giveup_Cancel", new EventDelegate.Callback(Close));
         Lb_GiveupOK = MakeLabel("Lb_Giveup_OK");
@@ -83,8 +83,7 @@ public class UIContentSuccess : UiForm
         Lb_RewardGemName = MakeLabel("sLb_Reward_Gem");
         Lb_RewardGemCount = MakeLabel("Lb_Reward_Gem");
 
-        // Registers a second handler on Btn_OK, so a click on it runs OnConfirmNextStage directly
-        // and also OnNextStage, which asks for confirmation.
+        // Btn_OK's one handler is OnNextStage, which asks for confirmation before OnConfirmNextStage.
         MakeButton("Btn_OK", new EventDelegate.Callback(OnNextStage));
 
     }

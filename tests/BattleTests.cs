@@ -206,11 +206,11 @@ public class BattleTests : GameTest
 		Assert.Contains("[Btn_OK]", Run("show"));
 
 		Run("click Btn_OK");
-		int paid = Asset.m_Coin;
-		Assert.True(paid >= 110);
+		Assert.Equal(StageManager.instance.TotalStageCount, Asset.m_MainStage);
 		Assert.True(IsOpen(MFDefine.UI_CONTENT_TYPE.POPUP_MESSAGE));
 		Run("click Btn_Yes");
-		Assert.Equal(paid, Asset.m_Coin);
+		Assert.True(Asset.m_Coin >= 110);
+		Assert.Equal(1, Asset.PlayerMissions.Find(e => e.MissionRow._missiontype == (int)MFDefine.MISSION_TYPE.KARMA_COUNT).Count);
 		Run("wait 5");
 		Assert.Equal(1, Asset.m_MainStage);
 		Assert.Equal(GameManager.GAME_STATE.READY_FOR_BATTLE, State);
