@@ -524,8 +524,8 @@ public class UIContentMain : UiForm
             {
                 var first = GuideList[0];
                 // Only a SHOW_NOW at the head interrupts. Its timer restarts from zero even if
-                // another message was mid-display.
-                if(first.Option == GUIDE_MESSAGE_OPTION.SHOW_NOW)
+                // another message was mid-display. With none displayed, the head shows whatever it is.
+                if(first.Option == GUIDE_MESSAGE_OPTION.SHOW_NOW || CurrentGuideMessage == null)
                 {
                     CurrentGuideMessage = first;
                     elapsed_time = 0f;

@@ -133,6 +133,15 @@ public class StartupTests : GameTest
 	}
 
 	[Fact]
+	public void AReservedGuideMessageShowsWhenNoneIsShown()
+	{
+		StartNewPlayer();
+		UIManager.MainUI.AddGuideMessage("Summon more units", 2f, UIContentMain.GUIDE_MESSAGE_OPTION.RESERVE);
+		Assert.Contains("Summon more units", Run("wait 1", "show"));
+		Assert.DoesNotContain("Summon more units", Run("wait 3", "show"));
+	}
+
+	[Fact]
 	public void AClickAddedByNameRunsOnTheClick()
 	{
 		StartNewPlayer();
