@@ -466,7 +466,7 @@ public class UIContentMain : UiForm
 
         float duration = 1.5f;
         float elapsed = 0.0f;
-        while(elapsed <= 0.5d)
+        while(elapsed <= duration)
         {
             elapsed += Time.smoothDeltaTime;
             PanelBossAppear.alpha = elapsed / duration;
