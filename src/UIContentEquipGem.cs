@@ -34,8 +34,8 @@ public class UIContentEquipGem : UiForm
         LbEquipGemName = this.MakeLabel("Lb_Name");
         IconEquipGem = this.MakeSprite("Icon_EquipGem");
         LbGuide = this.MakeLabel("Lb_SelectGuide");
-        Btn_Equip = this.MakeButton("Btn_Equip");
-        Btn_UnEquip = this.MakeButton("Btn_UnEquip");
+        Btn_Equip = this.MakeButton("Btn_Equip", delegate() { OnEquip(EquipGem.Description); });
+        Btn_UnEquip = this.MakeButton("Btn_UnEquip", OnClear);
         Lb_Equip = this.MakeLabel("Lb_Equip");
         Lb_UnEquip = this.MakeLabel("Lb_UnEquip");
         Lb_Desc = this.MakeLabel("Lb_Desc");
@@ -91,12 +91,15 @@ public class UIContentEquipGem : UiForm
         }
 
         PlayerManager.PlayerAsset.ClearGem(TargetUnit.OrgID);
+        RefreshUI();
     }
 
     private void OnSelect(GoogleFu.MFJewelRow row)
     {
-        // Selection is kept only in memory. Nothing is shown until the next refresh.
-        EquipGem = PlayerManager.PlayerAsset.PlayerGems.Find(e => e.ID == row._id);
+        // A free copy or the one this unit wears is selected, never one worn by another unit, and
+        // the selection is shown at once.
+        EquipGem = PlayerManager.PlayerAsset.PlayerGems.Find(e => e.ID == row._id && (e.UnitOrgID == string.Empty || e.UnitOrgID == TargetUnit.OrgID));
+        RefreshUI();
     }
 
     private void OnEquip(GoogleFu.MFJewelRow row)

@@ -200,6 +200,37 @@ public class UpgradeTests : GameTest
 		Assert.Equal(dps * 1.05, unit.Total_Dps, 3);
 	}
 
+	/// <summary>The gem picker, which no screen opens, built with the children its InitMapping looks up.</summary>
+	static void OpenGemPicker(UnitBase unit)
+	{
+		GameObject root = new GameObject("UIContentEquipGem");
+		root.SetActive(false);
+		foreach (string name in new[] { "Lb_Name", "Lb_SelectGuide", "Lb_Equip", "Lb_UnEquip", "Lb_Desc", "Icon_EquipGem", "Btn_Equip", "Btn_UnEquip", "Btn_Close", "Scroll View" })
+			new GameObject(name, name.StartsWith("Lb") ? typeof(UILabel) : name.StartsWith("Icon") ? typeof(UISprite) : name.StartsWith("Btn") ? typeof(UIButton) : typeof(UIScrollView)).transform.parent = root.transform;
+		new GameObject("Grid", typeof(UIGrid)).transform.parent = root.transform.Find("Scroll View");
+		root.AddComponent<UIContentEquipGem>().InitMapping(MFDefine.UI_CONTENT_TYPE.NONE);
+		root.GetComponent<UIContentEquipGem>().Open(unit);
+	}
+
+	[Fact]
+	public void GemPickerShowsTheSelectedGemEquipsAndUnequipsIt()
+	{
+		UnitBase unit = StartWithTwoGems();
+		AddGems("GEM_HP_1", 1);
+		Asset.EquipGem(UnitManager.MainHero.OrgID, "GEM_HP_1");
+		OpenGemPicker(unit);
+		string picked = Run("click UIContentEquipGem/Btn_Gem 1", "show");
+		Assert.Contains("Lb_Name: Life Gem", picked);
+		Assert.DoesNotContain("[Btn_Equip] (disabled)", picked);
+		Run("click UIContentEquipGem/Btn_Equip", "wait 1");
+		Assert.Equal("GEM_HP_1", Asset.GetEquipGem(unit.OrgID).ID);
+		Assert.Equal("GEM_HP_1", Asset.GetEquipGem(UnitManager.MainHero.OrgID).ID);
+
+		OpenGemPicker(unit);
+		Assert.Contains("[Btn_UnEquip] (disabled)", Run("click UIContentEquipGem/Btn_UnEquip", "show"));
+		Assert.Null(Asset.GetEquipGem(unit.OrgID));
+	}
+
 	[Fact]
 	public void GemsStayClosedBeforeStage20()
 	{
