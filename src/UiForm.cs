@@ -297,7 +297,7 @@ public class UiForm : MonoBehaviour
     {
         WillBeHide = false;
 
-        if (TweenList == null)
+        if (TweenList == null || TweenList.Length == 0)
         {
             OnTweenEnded();
             return;
@@ -312,7 +312,7 @@ public class UiForm : MonoBehaviour
     {
         WillBeHide = true;
 
-        if (TweenList == null)
+        if (TweenList == null || TweenList.Length == 0)
         {
             OnTweenEnded();
             return;
@@ -356,11 +356,12 @@ public class UiForm : MonoBehaviour
 	public virtual void Open ()
 	{
 		// An already open form only re-runs OnOpen, so open listeners and the forward tween are
-		// not repeated.
+		// not repeated; a form still playing its close tween runs them to open again.
 		if( this.gameObject.activeSelf )
 		{
 			OnOpen ();
-			return;
+			if (false == WillBeHide)
+				return;
 		}
 
 		// Open listeners run before the object is activated.
@@ -436,10 +437,14 @@ public class UiForm : MonoBehaviour
         }
 
         T tobj = null;
-        // With alwaysnew true this returns null even when the object is found.
+        // With alwaysnew true a new component is added even when the object has one.
         if (false == alwaysnew)
         {
             tobj =  obj.GetComponent<T>();
+        }
+        else
+        {
+            tobj = obj.AddComponent<T>();
         }
 
         return tobj;

@@ -101,6 +101,23 @@ public class StartupTests : GameTest
 	}
 
 	[Fact]
+	public void LoadingOpenedAgainWhileClosingStaysOpen()
+	{
+		Start();
+		Run("wait 1", "click Btn_EN");
+		UiForm loading = UiForm.GetUI(MFDefine.UI_CONTENT_TYPE.LOADING);
+		for (int i = 0; i < 60 && !loading.WillBeHide; i++) Run("wait 0.1");
+		Assert.True(loading.IsActivated() && loading.WillBeHide);
+
+		UiForm.OpenUI(MFDefine.UI_CONTENT_TYPE.LOADING, GameManager.GAME_STATE.START_GAME);
+		Run("wait 1");
+		Assert.True(loading.IsActivated());
+		Run("wait 4");
+		Assert.False(loading.IsActivated());
+		Assert.Equal(GameManager.GAME_STATE.READY_FOR_BATTLE, GameManager.instance.GameState);
+	}
+
+	[Fact]
 	public void HudShowsTheMoneyUnitsStageTimeAndScore()
 	{
 		StartNewPlayer();
@@ -113,5 +130,24 @@ public class StartupTests : GameTest
 		Assert.Equal(2, PlayerManager.PlayerAsset.m_SubStage);
 		Assert.Contains("Lb_Score: 2", cleared);
 		Assert.True(Engine.Errors.Count == 0, string.Join("\n", Engine.Errors));
+	}
+
+	[Fact]
+	public void AReservedGuideMessageShowsWhenNoneIsShown()
+	{
+		StartNewPlayer();
+		UIManager.MainUI.AddGuideMessage("Summon more units", 2f, UIContentMain.GUIDE_MESSAGE_OPTION.RESERVE);
+		Assert.Contains("Summon more units", Run("wait 1", "show"));
+		Assert.DoesNotContain("Summon more units", Run("wait 3", "show"));
+	}
+
+	[Fact]
+	public void AClickAddedByNameRunsOnTheClick()
+	{
+		StartNewPlayer();
+		int clicks = 0;
+		UiForm.GetUI(MFDefine.UI_CONTENT_TYPE.MAIN).AddButtonOnClick("Lb_Coin", () => clicks++);
+		Run("click UIContentMain(Clone)/Lb_Coin");
+		Assert.Equal(1, clicks);
 	}
 }
