@@ -90,6 +90,7 @@ public abstract class BulletBase : MonoBehaviour {
 	protected abstract void OnHitWithEnemy(Collider2D col);
 	protected abstract void OnInitVariables();
 	private float InitialDegreePerSec = 0;
+	private float InitialLifeTime = 0;
 	private float ErrorAngle = 0f;
 	private float CriticalPercent = 0f;
 	private float CriticalDamagePercent = 0f;
@@ -177,6 +178,7 @@ public abstract class BulletBase : MonoBehaviour {
 	void Awake () {
 		rigid_body = GetComponent<Rigidbody2D>();
 		InitialDegreePerSec = DegreePerSec;
+		InitialLifeTime = LifeTime;
 	}
 
 	/// <summary>
@@ -347,11 +349,11 @@ public abstract class BulletBase : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Throws if the list is empty, because Random.Range(0, 0) returns 0.
+	/// Picks a teammate other than the owner; with none, the target is null.
 	/// </summary>
 	protected void ChangeTargetToFriend () {
-		List<UnitBase> friends = UnitManager.instance.UnitList.Where(e => e != this && e.Team == Team).ToList();
-		m_Opponent = friends[Random.Range(0, friends.Count)];
+		List<UnitBase> friends = UnitManager.instance.UnitList.Where(e => e != Owner && e.Team == Team).ToList();
+		m_Opponent = friends.Count > 0 ? friends[Random.Range(0, friends.Count)] : null;
 	}
 
 	protected void ChangeTarget (GameObject go) {
@@ -585,6 +587,7 @@ public abstract class BulletBase : MonoBehaviour {
 		IsRecursiveTrail = false;
 		ErrorAngleInitialized = false;
 		DegreePerSec = InitialDegreePerSec;
+		LifeTime = InitialLifeTime;
 		m_TimeScale = 1f;
 		ReflectionCount = 0;
 		DontSearchTarget = false;
@@ -592,11 +595,12 @@ public abstract class BulletBase : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Coroutines are stopped before the reset so that pending falls or trails cannot act on the
-	/// reused object.
+	/// Coroutines and a pending screen-side Remove are stopped before the reset so that pending
+	/// falls, trails or removals cannot act on the reused object.
 	/// </summary>
 	public void Remove () {
 		StopAllCoroutines();
+		CancelInvoke("Remove");
 		InitVariables();
 		ResourceLoader.RemoveAsCaching(gameObject);
 	}

@@ -320,4 +320,39 @@ public class BattleTests : GameTest
 		Assert.True(Asset.m_MainStage > 16);
 		Assert.Empty(Engine.Errors);
 	}
+
+	/// <summary>A friend's bullet, fired from its first emitter.</summary>
+	static BulletBase Fire(UnitBase unit)
+	{
+		EmitterBase emitter = unit.LogicEmitters[0];
+		BulletBase bullet = ResourceLoader.QuickInstantiate(emitter._bulletpath).GetComponent<BulletBase>();
+		bullet.Initialize(unit, unit.transform, emitter, 0f, 0f);
+		return bullet;
+	}
+
+	[Fact]
+	public void ABulletRemovedBeforeItsScreenSideRemovalIsNotRemovedAgainWhenReused()
+	{
+		StartBattle();
+		BulletBase bullet = Fire(Friends[0]);
+		bullet.SendMessage("OnHitWithScreenSide");
+		bullet.Remove();
+		Engine.Tick();
+		Assert.Same(bullet, Fire(Friends[0]));
+		Run("wait 0.3");
+		Assert.True(bullet.gameObject.activeSelf);
+	}
+
+	[Fact]
+	public void AReflectedBulletFliesItsFullLifeTimeWhenReused()
+	{
+		StartBattle();
+		BulletBase bullet = Fire(Friends[0]);
+		float life_time = bullet.LifeTime;
+		bullet.SendMessage("Reflection");
+		bullet.Remove();
+		Engine.Tick();
+		Assert.Same(bullet, Fire(Friends[0]));
+		Assert.Equal(life_time, bullet.LifeTime);
+	}
 }

@@ -109,7 +109,7 @@ public class StartupTests : GameTest
 		Assert.Contains("Lb_UnitCount: 2/20", hud);
 		Assert.Contains("stage: Stage 1", hud);
 		Assert.Contains("Lb_RemainTime: ", hud);
-		string cleared = Run("wait 20", "show");	// sub-stage 1 is cleared meanwhile
+		string cleared = Run("wait 15", "show");	// sub-stage 1 is cleared meanwhile
 		Assert.Equal(2, PlayerManager.PlayerAsset.m_SubStage);
 		Assert.Contains("Lb_Score: 2", cleared);
 		Assert.True(Engine.Errors.Count == 0, string.Join("\n", Engine.Errors));

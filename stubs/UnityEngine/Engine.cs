@@ -403,6 +403,10 @@ namespace UnityEngine
 		{
 			invokes.RemoveAll(i => i.owner == (object)owner);
 		}
+		internal static void CancelInvokes(MonoBehaviour owner, string method)
+		{
+			invokes.RemoveAll(i => i.owner == (object)owner && i.method == method);
+		}
 		static void RunInvokes()
 		{
 			foreach (InvokeEntry e in invokes.OrderBy(i => i.time).ToList())

@@ -246,6 +246,7 @@ namespace UnityEngine
 		public void StopAllCoroutines() { Engine.StopCoroutines(this, c => true); }
 
 		public void Invoke(string method, float time) { Engine.AddInvoke(this, method, time, -1f); }
+		public void CancelInvoke(string method) { Engine.CancelInvokes(this, method); }
 	}
 
 	[AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
