@@ -50,11 +50,13 @@ public class GroupHealEmitter : EmitterBase
 
   protected override IEnumerator Fire(int fireCountAtOnce, float fireDelayAtOnce)
   {
-    if (TargetList.Count > 0)
+    // Each volley keeps its own list, so a later FireGroupBuff does not change or clear it.
+    List<UnitBase> target_list = TargetList;
+    if (target_list.Count > 0)
     {
       // At most one bullet per target; surplus count is discarded.
-      if (fireCountAtOnce > TargetList.Count)
-        fireCountAtOnce = TargetList.Count;
+      if (fireCountAtOnce > target_list.Count)
+        fireCountAtOnce = target_list.Count;
 
       int index = 0;
       int remain_count_at_once = fireCountAtOnce;
@@ -91,7 +93,7 @@ public class GroupHealEmitter : EmitterBase
         BulletBase bullet = InstantiateBullet(socket_tf);
 
         // Targets are taken in list order, one bullet each.
-        bullet.SetOpponent(TargetList[index++]);
+        bullet.SetOpponent(target_list[index++]);
 
         // Bullets without IBuffBullet are still fired toward the target but carry no buff.
         if (false == (bullet is IBuffBullet))
@@ -113,6 +115,6 @@ public class GroupHealEmitter : EmitterBase
     }
 
     // Clears the list handed in by the caller as well, because it is the same object.
-    TargetList.Clear();
+    target_list.Clear();
   }
 }

@@ -150,11 +150,10 @@ public abstract class MovementBase : MonoBehaviour
 			rigid_body.MovePosition(to);
 		}
 
-		// Decays the push. Squared magnitude drops by 0.75 per second and is used as the new
-		// length; below 0.05 it stops.
+		// Decays the push. Its length drops by 0.75 per second; below 0.05 it stops.
 		if (MoveDirection.sqrMagnitude > 0)
 		{
-			var dist = MoveDirection.sqrMagnitude;
+			var dist = MoveDirection.magnitude;
 
 			dist -= 0.75f * Time.smoothDeltaTime;
 			if (dist < 0.05f)

@@ -74,7 +74,9 @@ public class SkillAssert : SkillBase {
             elapsed += Time.smoothDeltaTime * add_velocity;
             add_velocity += 0.07f;
             float ratio = elapsed / assert_duration;
-            target_pos = UnitManager.MainEnemy.transform.position;
+            // A removed enemy leaves its last position as the target.
+            if(UnitManager.MainEnemy != null)
+                target_pos = UnitManager.MainEnemy.transform.position;
             transform.position = Vector3.Lerp(assert_pos, target_pos, ratio);
             transform.localScale = Vector3.Lerp(dest_scale, from_scale, ratio);
             yield return 0;

@@ -93,7 +93,7 @@ public abstract class SkillBase : MonoBehaviour {
         if (IsReady)
             return 0;
 
-        return currentDelay - (Time.time - delayCheckTime);
+        return currentDelay;
     }
 
     public float RemainTimeRatio()
@@ -130,11 +130,13 @@ public abstract class SkillBase : MonoBehaviour {
                     while(true)
                     {
                         yield return new WaitForSeconds(2);
-                        currentDelay -= 2;
                         // Waiting time counts toward the delay only in battle mode with a living
                         // owner and a main enemy present.
                         if(GameManager.instance.IsBattleMode && Owner.IsDead == false && UnitManager.MainEnemy != null )
+                        {
                             elapsed += 2;
+                            currentDelay -= 2;
+                        }
 
                         if(initial_delay <= elapsed)
                             break;
@@ -148,9 +150,11 @@ public abstract class SkillBase : MonoBehaviour {
                     while(true)
                     {
                         yield return new WaitForSeconds(1);
-                        currentDelay -= 1;
                         if(GameManager.instance.IsBattleMode && Owner.IsDead == false && UnitManager.MainEnemy != null )
+                        {
                             elapsed += 1;
+                            currentDelay -= 1;
+                        }
 
                         if(_skillDelay <= elapsed)
                             break;

@@ -42,11 +42,11 @@ public class SkillSlowTime : SkillBase
 
 	/// <summary>
 	/// Restores the time scale if the object is destroyed mid-effect, before the coroutine can
-	/// reset it.
+	/// reset it; otherwise the scale is left alone.
 	/// </summary>
 	void OnDestroy()
 	{
-		if(StageManager.instance != null)
+		if(IsRestored == false && StageManager.instance != null)
 			StageManager.instance.ResetTimeScale();
 	}
 }

@@ -18,16 +18,16 @@ public class SkillWaterCannon : SkillBase
 
 		Row = (db as MFSkillWaterCannon).Rows.Find(e => e._level == skill_level);
 
+		if (Row == null)
+			return false;
+
 		WaterCannonPojectileRow = MFProjectile.Instance.GetRow(MFProjectile.rowIds.WATER_CANNON);
 
 		WaterCannonEmitter = WaterCannonEmitter = Owner.CreateEmitterComponent(WaterCannonPojectileRow); 
 		WaterCannonEmitter.IsEnableUpdate = false;
 		// Spreads Row._damage × Total_Dps across the shots of one volley, e.g. 2 × 100 over 4
-		// shots gives 50 each. It reads Row before the null check below.
+		// shots gives 50 each.
 		WaterCannonEmitter.FixedDamageAtOnce = ((Row._damage * Owner.Total_Dps) / WaterCannonPojectileRow._firecountatonce);
-
-		if (Row == null)
-			return false;
 
 		return true;
 	}

@@ -355,4 +355,85 @@ public class BattleTests : GameTest
 		Assert.Same(bullet, Fire(Friends[0]));
 		Assert.Equal(life_time, bullet.LifeTime);
 	}
+
+	[Fact]
+	public void APushDecaysInsteadOfGrowing()
+	{
+		StartBattle();
+		MovementBase move = Friends[0].LogicTranslation;
+		move.AddForce(Vector3.right * 3f);
+		Run("wait 1");
+		Assert.InRange(move.GetForce().magnitude, 0.01f, 3f);
+	}
+
+	[Fact]
+	public void ASkillsRemainingTimeFallsWithTheBattleTime()
+	{
+		StartBattle();
+		Unit unit = (Unit)Friends[0];
+		SkillSlowTime skill = unit.gameObject.AddComponent<SkillSlowTime>();
+		skill.Initialize(unit, GoogleFu.MFSkillTimeSlow.Instance, 1);
+		float remain = skill.RemainTime();
+		Assert.True(remain > 6f);
+		Run("wait 4.1");
+		Assert.InRange(skill.RemainTime(), remain - 4.1f, remain);
+	}
+
+	[Fact]
+	public void RemovingAUnitWhoseSlowIsNotActiveKeepsAnotherSlow()
+	{
+		StartBattle(1, 1, 2);
+		var time_scale = typeof(StageManager).GetField("TimeScale", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+		Unit unit = (Unit)Friends[0];
+		SkillSlowTime skill = unit.gameObject.AddComponent<SkillSlowTime>();
+		skill.Initialize(unit, GoogleFu.MFSkillTimeSlow.Instance, 1);
+		unit.LogicSkills.Add(skill);
+		StageManager.instance.AddTimeScale(-0.3f);
+		unit.Remove();
+		Engine.Tick();
+		Assert.Equal(0.7f, (float)time_scale.GetValue(StageManager.instance), 3);
+	}
+
+	[Fact]
+	public void AWaterCannonOfALevelWithoutARowLeavesNoEmitter()
+	{
+		StartBattle();
+		Unit unit = (Unit)Friends[0];
+		int emitters = unit.GetComponentsInChildren<EmitterBase>().Length;
+		unit.AttachInstanceSkillComponent("WATER_CONNON", 99, false);
+		Engine.Tick();
+		Assert.Equal(emitters, unit.GetComponentsInChildren<EmitterBase>().Length);
+	}
+
+	[Fact]
+	public void ASecondGroupBuffDuringAVolleyFiresAtAllItsTargets()
+	{
+		StartBattle(1, 1, 3);
+		GroupHealEmitter emitter = (GroupHealEmitter)Friends[0].CreateEmitterComponent("HEAL");
+		emitter.IsEnableUpdate = false;
+		emitter.FireGroupBuff(3, 0.5f, MFDefine.SKILLS.HEAL, 1, Friends);
+		Run("wait 0.6");
+		List<UnitBase> second = Friends;
+		emitter.FireGroupBuff(3, 0.5f, MFDefine.SKILLS.HEAL, 1, second);
+		Run("wait 2");
+		Assert.Empty(second);
+		Assert.Empty(Engine.Errors);
+	}
+
+	[Fact]
+	public void ADiveAttackWhoseEnemyIsRemovedReturnsTheUnitToNormal()
+	{
+		StartBattle();
+		Unit unit = (Unit)Friends[0];
+		unit.AttachInstanceSkillComponent("ASSERT", 1);
+		Assert.True(RunUntil(() => !unit.EnablePicking, 5));
+		// Removed and cleared, as UnitManager.RemoveAll does.
+		UnitManager.MainEnemy.Remove();
+		UnitManager.MainEnemy = null;
+		Run("wait 4");
+		Assert.Empty(Engine.Errors);
+		Assert.True(unit.EnablePicking);
+		Assert.True(unit.UnitCollider.enabled);
+		Assert.False(unit.GetComponent<Rigidbody2D>().isKinematic);
+	}
 }
