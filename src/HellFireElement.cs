@@ -30,7 +30,7 @@ public class HellFireElement : MonoBehaviour {
 		// Lifetime is shortened by 0.3 to 0.7 seconds, so the default of 2 ends up between 1.3 and
 		// 1.7 seconds.
 		LifeTime += (Random.Range(-0.2f, 0.2f) - 0.5f);
-		if(GameManager.ETCRoot != null) {
+		if(GameManager.ETCRoot == null) {
 			GameManager.ETCRoot = GameObject.Find("ETCRoot").transform;
 		}
 		

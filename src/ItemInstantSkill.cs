@@ -21,9 +21,9 @@ public class ItemInstantSkill : ItemBase {
 
     protected override void OnEnable()
     {
-        base.OnEnable();
         MinRndForce = 2.0f;
         MaxRndForce = 3.0f;
+        base.OnEnable();
     }
 
     protected override void OnReset()
@@ -68,8 +68,6 @@ public class ItemInstantSkill : ItemBase {
 
     protected override void OnCollisionWithFriend(Collision2D col)
     {
-        SoundManager.PlayAquireCoinSnd();
-
         Unit unit = col.gameObject.GetComponent<Unit>();
         // Touching the main unit hands the skill to the nearest ally instead, because Aquire
         // excludes the main unit.
