@@ -31,7 +31,6 @@ public abstract class SkillBase : MonoBehaviour {
     bool ExecuteNow = false;
     public bool IsPassive = true;
 
-    float delayCheckTime = 0f;
     float currentDelay = 0f;
 
     protected abstract bool OnInitialized(IGoogleFuDB db, int skill_level);
@@ -118,8 +117,6 @@ public abstract class SkillBase : MonoBehaviour {
 
             if(IsOneShot == false)
             {
-                delayCheckTime = Time.time;
-
                 if(initial_delayed == false)
                 {
                     initial_delayed = true;

@@ -399,13 +399,10 @@ namespace UnityEngine
 		{
 			invokes.Add(new InvokeEntry { owner = owner, method = method, time = Time.time + time, repeat = repeat });
 		}
-		static void CancelInvokes(MonoBehaviour owner)
+		/// <summary>Cancels the owner's invokes of one method, or all of them when none is named.</summary>
+		internal static void CancelInvokes(MonoBehaviour owner, string method = null)
 		{
-			invokes.RemoveAll(i => i.owner == (object)owner);
-		}
-		internal static void CancelInvokes(MonoBehaviour owner, string method)
-		{
-			invokes.RemoveAll(i => i.owner == (object)owner && i.method == method);
+			invokes.RemoveAll(i => i.owner == (object)owner && (method == null || i.method == method));
 		}
 		static void RunInvokes()
 		{
