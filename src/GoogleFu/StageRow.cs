@@ -37,11 +37,11 @@ public class StageRow : IGoogleFuRow{
 	/// </summary>
 	public StageRow( string __id , string __stagenum , string __backgroundnum , string __exchangecoinlv1 , string __exchangecoinlv2 , string __karmarewardcoin , string __bossid , string __totaldps , string __totalbossdps , string __multdps , string __multhp , string __additionaldps , string __friendshp , string __bosstime , string __time , string __rewardcoin , string __bossrewardcoin , string __bossrewardsoulstonepercent , string __rewardexp , string __stagetalkid  ){
 		_id = __id.Trim();
-		int intid;
+		int intstagenum;
 		// int.TryParse rejects blanks, decimals such as "1.5" and values outside the int range.
 		// For example, "3000000000" is logged and leaves _stagenum at 0.
-		if( int.TryParse( __stagenum , out intid ) ){
-			_stagenum = intid;
+		if( int.TryParse( __stagenum , out intstagenum ) ){
+			_stagenum = intstagenum;
 		}else{
 			Debug.LogError("Failed To Convert stagenum string: " + __stagenum + " to int");
 		}
