@@ -64,10 +64,10 @@ namespace GoogleFu
 			int __num_race;
 			// Splits on comma and on space as separate characters, dropping empty pieces, so "1,
 			// 2" and "1,2" both give [1, 2]. An empty cell leaves the list empty.
-			string[] icArray = __race.Split(", ".ToCharArray(), System.StringSplitOptions.RemoveEmptyEntries);
-			for(int g = 0; g < icArray.Length; g++)
+			string[] racePieces = __race.Split(", ".ToCharArray(), System.StringSplitOptions.RemoveEmptyEntries);
+			for(int g = 0; g < racePieces.Length; g++)
 			{
-				if(int.TryParse(icArray[g], out __num_race))
+				if(int.TryParse(racePieces[g], out __num_race))
 				{
 					this._race.Add(__num_race);
 				}
@@ -76,7 +76,7 @@ namespace GoogleFu
 					// A failed piece still adds 0, so the list always has one entry per piece and
 					// the later positions stay aligned.
 					this._race.Add(0);
-					Debug.LogError("Failed To Convert race string: " + icArray[g] + " to int");
+					Debug.LogError("Failed To Convert race string: " + racePieces[g] + " to int");
 				}
 			}
 			int __value_sellpricetype;
