@@ -112,8 +112,7 @@ public static class MFFileUtil
 			using (Stream stream = File.OpenRead(path))
 			{
 				BinaryFormatter binaryFormatter = new BinaryFormatter();
-				T obj = binaryFormatter.Deserialize(stream) as T;
-				Recv(eResult.SUCCESS, obj);
+				Recv(eResult.SUCCESS, binaryFormatter.Deserialize(stream) as T);
 			}
 		}
 		catch (Exception ex)
@@ -128,7 +127,7 @@ public static class MFFileUtil
 		int width = Screen.width;
 		int height = Screen.height;
 		Texture2D texture2D = new Texture2D(width, height, TextureFormat.RGB24, false);
-		texture2D.ReadPixels(new Rect(0f, 0f, (float)width, (float)height), 0, 0);
+		texture2D.ReadPixels(new Rect(0f, 0f, width, height), 0, 0);
 		texture2D.Apply();
 		return texture2D;
 	}
