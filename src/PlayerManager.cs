@@ -79,7 +79,7 @@ public class PlayerManager : MonoBehaviour
 		public float GetAddHPRatio() { return Value(0) * 0.01f; }
 		public float GetAddDpsRatio() { return Value(1) * 0.01f; }
 		public float GetAddEvadeRate() { return Value(2) * 0.01f; }
-		public float GetIgnreDamagePercent() { return Value(3); }
+		public float GetIgnoreDamagePercent() { return Value(3); }
 		public float GetAddSpeedRate() { return Value(4) * 0.01f; }
 		public float GetAddCriticalDamagePercent() { return Value(5); }
 	}

@@ -289,7 +289,7 @@ public class Unit : UnitBase
         get
         {
             if (Gem != null)
-                return Gem.GetIgnreDamagePercent();
+                return Gem.GetIgnoreDamagePercent();
 
             return 0f;
         }
