@@ -151,8 +151,7 @@ public class UnitDescription
         var org_dps = MFUnitUtil.GetGradeDps((MFDefine.UNIT_GRADE)UnitDataRow._grade);
         // _adddpspercent is a percentage added to the grade's base DPS. For example, a base of 100
         // with 25 gives 100 + 100 * 25 * 0.01 = 125.
-        var result = org_dps + org_dps * LevelDescriptionList[level].LevelDataRow._adddpspercent * 0.01f;
-        return result;
+        return org_dps + org_dps * LevelDescriptionList[level].LevelDataRow._adddpspercent * 0.01f;
     }
 
     public float HP(int level)
@@ -163,8 +162,7 @@ public class UnitDescription
             return -1f;
         }
         var unit_level_info = LevelDescriptionList[level];
-        var result = unit_level_info.LevelDataRow._hp;
-        return result;
+        return unit_level_info.LevelDataRow._hp;
     }
 
     public float Evade(int level)
@@ -175,8 +173,7 @@ public class UnitDescription
             return -1f;
         }
         var unit_level_info = LevelDescriptionList[level];
-        var result = unit_level_info.LevelDataRow._evadepercent;
-        return result;
+        return unit_level_info.LevelDataRow._evadepercent;
     }
 
     public float Critical(int level)
@@ -187,8 +184,7 @@ public class UnitDescription
             return -1f;
         }
         var unit_level_info = LevelDescriptionList[level];
-        var result = unit_level_info.LevelDataRow._criticalpercent;
-        return result;
+        return unit_level_info.LevelDataRow._criticalpercent;
     }
 
     public UnitLevelDescription GetLevelDescription(int level)
