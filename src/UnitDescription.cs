@@ -200,7 +200,7 @@ public class UnitDescription
         return LevelDescriptionList.Find(e => e.Level == level);
     }
 
-    public bool IsLeveExist(int level)
+    public bool IsLevelExist(int level)
     {
         return level <= MaxLevel;
     }
