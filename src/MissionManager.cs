@@ -30,16 +30,16 @@ public class MissionManager : MonoBehaviour
 			}
 			else
 			{
-				MFMissionListRow mFMissionListRow = MFMissionList.Instance.Rows.Find((MFMissionListRow e) => e._missiontype == i && e._missinlevel == 1);
-				if (mFMissionListRow == null)
+				MFMissionListRow levelOneRow = MFMissionList.Instance.Rows.Find((MFMissionListRow e) => e._missiontype == i && e._missinlevel == 1);
+				if (levelOneRow == null)
 				{
 					Debug.LogError("could not find new-mission level 1 : " + (MFDefine.MISSION_TYPE)i);
 				}
 				else
 				{
-					PlayerManager.PlayerMission playerMission2 = new PlayerManager.PlayerMission(mFMissionListRow._id);
-					this.PlayerInfo.PlayerMissions.Add(playerMission2);
-					this.PlayerMissionMap.Add((MFDefine.MISSION_TYPE)playerMission2.MissionRow._missiontype, playerMission2);
+					PlayerManager.PlayerMission newMission = new PlayerManager.PlayerMission(levelOneRow._id);
+					this.PlayerInfo.PlayerMissions.Add(newMission);
+					this.PlayerMissionMap.Add((MFDefine.MISSION_TYPE)newMission.MissionRow._missiontype, newMission);
 				}
 			}
 		}
