@@ -19,7 +19,7 @@ public class MissionManager : MonoBehaviour
 
 	private void ValidateMissions()
 	{
-		this.PlayerInfo.PlayerMissions.RemoveAll((PlayerManager.PlayerMission e) => e.MissionRow._missiontype == 11 || e.MissionRow._missiontype == 10);
+		this.PlayerInfo.PlayerMissions.RemoveAll((PlayerManager.PlayerMission e) => e.MissionRow._missiontype == (int)MFDefine.MISSION_TYPE.SUCCESS_COUNT || e.MissionRow._missiontype == (int)MFDefine.MISSION_TYPE.FAIL_COUNT);
 		for (int i = 1; i < 15; i++)
 		{
 			PlayerManager.PlayerMission playerMission = this.PlayerInfo.PlayerMissions.Find((PlayerManager.PlayerMission e) => e.MissionRow._missiontype == i);
