@@ -446,16 +446,16 @@ public class BalanceStatistics : MonoBehaviour
 	bool MixUnitOnEnable(List<UnitDescription> unit_list, ref int current_coin)
 	{
 		//구매 가격이 싼것부터 정렬
-		List<MFMixRow> mix_list_by_desc = MFMix.Instance.Rows ;
+		List<MFMixRow> mix_list_by_asc = MFMix.Instance.Rows ;
 		// Cheapest recipes go first. Several recipes can fire in one call, each one working on the
 		// list and coin left by the previous.
-		mix_list_by_desc = mix_list_by_desc.OrderBy(e => e._price).ToList();
+		mix_list_by_asc = mix_list_by_asc.OrderBy(e => e._price).ToList();
 
 		
 		
 		bool is_mix_unit = false;
 		
-		foreach(var mix_row in mix_list_by_desc)
+		foreach(var mix_row in mix_list_by_asc)
 		{
 			if (mix_row._price > current_coin)
 			{
