@@ -111,15 +111,15 @@ public class BalanceStatistics : MonoBehaviour
 		int max_stage = Stage.Instance.Rows.Count;	
 		// Stages are split into CommonList.Count groups, rounded up. For example 50 stages with 20
 		// upgrades gives groups of 3 stages, and the loop below runs 17 times (50/3 rounded up).
-		int stage_count = Mathf.CeilToInt((float)max_stage / (float)upgrade_count);
+		int stage_count = Mathf.CeilToInt((float)max_stage / upgrade_count);
 
-		for (int i = 1 , i_max = Mathf.CeilToInt((float)max_stage / (float)stage_count); i <= i_max; ++i)
+		for (int i = 1 , i_max = Mathf.CeilToInt((float)max_stage / stage_count); i <= i_max; ++i)
 		{
 			// Each entry marks the last stage of its group. The final group is clamped to the last
 			// stage, so for 50 stages the last entries are 48 and 50.
 			int level = Mathf.Min(stage_count * i, max_stage);
 
-			float value = (float)i / (float)i_max;
+			float value = (float)i / i_max;
 
 			// The level goes from 1 up to CommonList.Count, truncated. With 20 upgrades and 17
 			// steps, step 1 gives (int)Lerp(1,20,1/17)=2 and step 17 gives 20. The level is always

@@ -21,7 +21,7 @@ public class Testss : MonoBehaviour
 
 			for (int i = 0; i < 100; ++i)
             {
-				float t = (float)i * 0.01f;
+				float t = i * 0.01f;
 
                 int v = Mathf.CeilToInt(Mathf.Lerp(7, 65, t));
                 sw.WriteLine(v * 2);
@@ -46,7 +46,7 @@ public class Testss : MonoBehaviour
             {
                 // t never reaches 1, so end itself is never written: with 61 steps the last row is
                 // 98770 floored to 98000.
-                float t = (float)i / (float)div_count;
+                float t = (float)i / div_count;
                 float v = Mathf.Lerp(start, end, t);
                 // The remainder keeps the sign, so this rounds down only for non-negative values.
                 v -= v % 1000;
