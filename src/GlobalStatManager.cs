@@ -31,7 +31,7 @@ public class GlobalStatManager : MonoBehaviour
 
 	public string GetUpgradeDetailInfo()
 	{
-		string info = MFUtil.Translation("CURRENT_DPS") + " : + " + (AddDpsRatio * 100).ToString("N0") + "%" +
+		return MFUtil.Translation("CURRENT_DPS") + " : + " + (AddDpsRatio * 100).ToString("N0") + "%" +
 			"\n\n" + MFUtil.Translation("CURRENT_HP") + " : + " + (AddHPRatio * 100).ToString("N0") + "%" +
 			"\n\n" + MFUtil.Translation("CURRENT_CRITICAL")  + " : + " + AddCriticalPercent.ToString("N0") + "%" +
 			"\n\n" + MFUtil.Translation("CURRENT_BOSS_DAMAGE")  + " : + " + (AddBossDamageRatio  * 100).ToString("N0")+ "%" +
@@ -39,8 +39,6 @@ public class GlobalStatManager : MonoBehaviour
 			"\n\n" + MFUtil.Translation("CURRENT_COIN_BONUS")  + " : + " + AddCoinRewardValue.ToString("N0") + MFUtil.Translation("COIN") +
 			"\n\n" + MFUtil.Translation("CURRENT_GAMBLE_BONUS")  + " : + " + AddRandomPackPercent.ToString("N1") + "%" +
 			"\n";
-
-		return info;
 	}
 
 	void Awake()
