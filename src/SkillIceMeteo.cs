@@ -7,7 +7,7 @@ public class SkillIceMeteo : SkillBase
 {
 	private MFSkillIceMeteoRow Row;
 
-	private MFProjectileRow MeteoPojectileRow;
+	private MFProjectileRow MeteoProjectileRow;
 
 	private EmitterBase MeteoEmitter;
 
@@ -38,13 +38,13 @@ public class SkillIceMeteo : SkillBase
 		{
 			return false;
 		}
-		MeteoPojectileRow = MFProjectile.Instance.GetRow(MFProjectile.rowIds.SKILL_ICE_METEO);
-		MeteoEmitter = Owner.CreateEmitterComponent(MeteoPojectileRow);
+		MeteoProjectileRow = MFProjectile.Instance.GetRow(MFProjectile.rowIds.SKILL_ICE_METEO);
+		MeteoEmitter = Owner.CreateEmitterComponent(MeteoProjectileRow);
 		MeteoEmitter.IsEnableUpdate = false;
 		// Total damage is Total_Dps times _damage, divided evenly over the projectiles in one
 		// volley; 10 projectiles with 500 total give 50 each. Fixed at initialization, so later
 		// Dps changes are not seen.
-		MeteoEmitter.FixedDamageAtOnce = Owner.Total_Dps * Row._damage / (double)MeteoPojectileRow._firecountatonce;
+		MeteoEmitter.FixedDamageAtOnce = Owner.Total_Dps * Row._damage / (double)MeteoProjectileRow._firecountatonce;
 		return Row != null;
 	}
 

@@ -7,7 +7,7 @@ public class SkillMeteo : SkillBase
 {
 	private MFSkillMeteoRow Row;
 
-	private MFProjectileRow PojectileRow;
+	private MFProjectileRow ProjectileRow;
 
 	private EmitterBase Emitter;
 
@@ -38,12 +38,12 @@ public class SkillMeteo : SkillBase
 		{
 			return false;
 		}
-		PojectileRow = MFProjectile.Instance.GetRow(MFProjectile.rowIds.SKILL_METEO);
-		Emitter = Owner.CreateEmitterComponent(PojectileRow);
+		ProjectileRow = MFProjectile.Instance.GetRow(MFProjectile.rowIds.SKILL_METEO);
+		Emitter = Owner.CreateEmitterComponent(ProjectileRow);
 		Emitter.IsEnableUpdate = false;
 		// Damage per projectile is the total of Total_Dps times _damage split across the volley
 		// count, captured at initialization.
-		Emitter.FixedDamageAtOnce = Owner.Total_Dps * Row._damage / (double)PojectileRow._firecountatonce;
+		Emitter.FixedDamageAtOnce = Owner.Total_Dps * Row._damage / (double)ProjectileRow._firecountatonce;
 		return Row != null;
 	}
 

@@ -6,7 +6,7 @@ using GoogleFu;
 public class SkillWaterCannon : SkillBase 
 {
 	GoogleFu.MFSkillWaterCannonRow Row;
-	GoogleFu.MFProjectileRow WaterCannonPojectileRow;
+	GoogleFu.MFProjectileRow WaterCannonProjectileRow;
 	EmitterBase WaterCannonEmitter;
 
 	public override string _skillName { get { return Row._name; } }
@@ -21,13 +21,13 @@ public class SkillWaterCannon : SkillBase
 		if (Row == null)
 			return false;
 
-		WaterCannonPojectileRow = MFProjectile.Instance.GetRow(MFProjectile.rowIds.WATER_CANNON);
+		WaterCannonProjectileRow = MFProjectile.Instance.GetRow(MFProjectile.rowIds.WATER_CANNON);
 
-		WaterCannonEmitter = WaterCannonEmitter = Owner.CreateEmitterComponent(WaterCannonPojectileRow); 
+		WaterCannonEmitter = WaterCannonEmitter = Owner.CreateEmitterComponent(WaterCannonProjectileRow); 
 		WaterCannonEmitter.IsEnableUpdate = false;
 		// Spreads Row._damage × Total_Dps across the shots of one volley, e.g. 2 × 100 over 4
 		// shots gives 50 each.
-		WaterCannonEmitter.FixedDamageAtOnce = ((Row._damage * Owner.Total_Dps) / WaterCannonPojectileRow._firecountatonce);
+		WaterCannonEmitter.FixedDamageAtOnce = ((Row._damage * Owner.Total_Dps) / WaterCannonProjectileRow._firecountatonce);
 
 		return true;
 	}
