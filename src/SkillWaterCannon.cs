@@ -23,7 +23,7 @@ public class SkillWaterCannon : SkillBase
 
 		WaterCannonProjectileRow = MFProjectile.Instance.GetRow(MFProjectile.rowIds.WATER_CANNON);
 
-		WaterCannonEmitter = WaterCannonEmitter = Owner.CreateEmitterComponent(WaterCannonProjectileRow); 
+		WaterCannonEmitter = Owner.CreateEmitterComponent(WaterCannonProjectileRow); 
 		WaterCannonEmitter.IsEnableUpdate = false;
 		// Spreads Row._damage × Total_Dps across the shots of one volley, e.g. 2 × 100 over 4
 		// shots gives 50 each.
