@@ -40,7 +40,7 @@ public class SkillCapture : SkillBase {
 
         CaptureType = (CAPTURE_TYPE)UnityEngine.Random.Range(0, (int)CAPTURE_TYPE.MAX);
 
-        switch ((CAPTURE_TYPE)CaptureType) {
+        switch (CaptureType) {
             case CAPTURE_TYPE.RANDOM: MFUtil.Shuffle(unit_list); break;
             case CAPTURE_TYPE.LOW_HP: unit_list = unit_list.OrderBy(e => e.HP).ToList(); break;
             case CAPTURE_TYPE.LONG_DISTANCE: unit_list = unit_list.OrderByDescending(e => Vector3.Distance(transform.position, e.transform.position)).ToList(); break;

@@ -46,7 +46,7 @@ public class SkillCrash : SkillBase {
 
 		// The total is split across the shots fired at once, so 1200 over 4 shots gives 300 per
 		// shot.
-		var per_damage = damage / (float)row._firecountatonce;
+		var per_damage = damage / row._firecountatonce;
 
 		foreach (var l in emitter) {
 			l.IsOneShot = true;

@@ -53,7 +53,7 @@ public class SkillCrowCrash : SkillBase {
         var emitter = Owner.CreateEmitterComponent(projectile);
         var damage = Owner.Total_Dps * Row._damage;
         // The total is split across the shots fired at once: 900 over 3 shots gives 300 per shot.
-        var per_damage = damage / (float)row._firecountatonce;
+        var per_damage = damage / row._firecountatonce;
 
         foreach (var l in emitter)
         {

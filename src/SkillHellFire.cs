@@ -40,7 +40,7 @@ public class SkillHellFire : SkillBase
 		HellFireElement.HitCount = 0;
 		// Damage is split over 20 ticks: _damage 3 and Total_Dps 100 give 15 per tick.
 		int tickCount = 20;
-		HellFireElement.TickDamage = Row._damage * (double)Owner.Total_Dps / (double)tickCount;
+		HellFireElement.TickDamage = Row._damage * Owner.Total_Dps / tickCount;
 		// Levels below 3 use the small effect prefab.
 		GameObject fx = ResourceLoader.QuickInstantiate((Row._level < 3) ? "Effect/HellFire_Small" : "Effect/HellFire");
 		HellFireManager he = fx.GetComponent<HellFireManager>();

@@ -44,7 +44,7 @@ public class SkillIceMeteo : SkillBase
 		// Total damage is Total_Dps times _damage, divided evenly over the projectiles in one
 		// volley; 10 projectiles with 500 total give 50 each. Fixed at initialization, so later
 		// Dps changes are not seen.
-		MeteoEmitter.FixedDamageAtOnce = Owner.Total_Dps * Row._damage / (double)MeteoProjectileRow._firecountatonce;
+		MeteoEmitter.FixedDamageAtOnce = Owner.Total_Dps * Row._damage / MeteoProjectileRow._firecountatonce;
 		return Row != null;
 	}
 

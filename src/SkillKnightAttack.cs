@@ -43,7 +43,7 @@ public class SkillKnightAttack : SkillBase
 		Emitter.IsEnableUpdate = false;
 		// Per-projectile damage is fixed once here: _damage 2, Total_Dps 300 and 6 projectiles
 		// give 100 each.
-		Emitter.FixedDamageAtOnce = Row._damage * Owner.Total_Dps / (float)ProjectileRow._firecountatonce;
+		Emitter.FixedDamageAtOnce = Row._damage * Owner.Total_Dps / ProjectileRow._firecountatonce;
 		return Row != null;
 	}
 

@@ -43,7 +43,7 @@ public class SkillMeteo : SkillBase
 		Emitter.IsEnableUpdate = false;
 		// Damage per projectile is the total of Total_Dps times _damage split across the volley
 		// count, captured at initialization.
-		Emitter.FixedDamageAtOnce = Owner.Total_Dps * Row._damage / (double)ProjectileRow._firecountatonce;
+		Emitter.FixedDamageAtOnce = Owner.Total_Dps * Row._damage / ProjectileRow._firecountatonce;
 		return Row != null;
 	}
 
