@@ -29,7 +29,6 @@ public class SkillBackUp : SkillBase {
         yield return new WaitForSeconds(0.2f);
 
         var direction = Owner.Team == MFDefine.TEAM.FRIEND ? Vector3.down : Vector3.up;
-        var local_scale = Owner.transform.localScale.x;
         var life_time = 5.0f;
         var unit_count = 5;
         var hor_interval = 1;

@@ -64,8 +64,7 @@ public class SkillCapture : SkillBase {
                 dummy.transform.position = Owner.transform.position;
             else
             {
-                var d_pos = Owner.transform.position;
-                dummy.transform.position = d_pos;
+                dummy.transform.position = Owner.transform.position;
             }
             target_unit.Stun(Row._stunduration);
             var logic_move = target_unit.LogicTranslation as MoveDrag;
