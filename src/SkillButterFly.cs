@@ -24,17 +24,17 @@ public class SkillButterFly : SkillBase {
     /// </summary>
     protected override IEnumerator OnExecute()
     {
-        var prefab = new System.Collections.Generic.List<string>();
+        var projectile_ids = new System.Collections.Generic.List<string>();
         var proj = MFProjectile.Instance.GetRow(Row._projectileid);
 
-        prefab.Add(proj._id);
-        var list = Owner.CreateEmitterComponent(prefab);
+        projectile_ids.Add(proj._id);
+        var emitters = Owner.CreateEmitterComponent(projectile_ids);
 
         var damage = Owner.Total_Dps * Row._damage;
         // For example, 1000 damage with a fire count of 4 gives 250 per projectile.
         var per_damage = damage / proj._firecountatonce;
 
-        foreach (var l in list) {
+        foreach (var l in emitters) {
             l.IsOneShot = true;
             l.FixedDamageAtOnce = per_damage; 
         }

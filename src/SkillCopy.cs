@@ -26,10 +26,10 @@ public class SkillCopy : SkillBase
     {
         var copy_unit = UnitManager.instance.SpawnCopyUnit(Owner, Row._duration);
 
-        var temp_parent = copy_unit.transform;
+        var copy_transform = copy_unit.transform;
         var last_pos = transform.position;
         Owner.transform.position = last_pos;
-        temp_parent.position = last_pos;
+        copy_transform.position = last_pos;
 
         yield return 0;
     }

@@ -31,14 +31,14 @@ public class SkillCrash : SkillBase {
 		// Each message is shown one second apart, so the burst lands only after all of them have
 		// played.
 		for (int i = 0; i < Row._message.Count; i++) {
-			string context = MFUtil.Translation(Row._message[i]);
-			TalkManager.instance.PlayTalk(Owner, context, 4f);
+			string message = MFUtil.Translation(Row._message[i]);
+			TalkManager.instance.PlayTalk(Owner, message, 4f);
 			yield return new WaitForSeconds(1f);
 		}
 		List<string> projectile = new List<string>();
 		var row = MFProjectile.Instance.GetRow(Row._projectileid);
 		projectile.Add(row._id);
-		var emitter = Owner.CreateEmitterComponent(projectile);
+		var emitters = Owner.CreateEmitterComponent(projectile);
 		var damage = Owner.Total_Dps * Row._damage;
 		// AddCrashDamage is a percentage: a base of 1000 with a bonus of 20 gives 1000 + 200 =
 		// 1200.
@@ -48,7 +48,7 @@ public class SkillCrash : SkillBase {
 		// shot.
 		var per_damage = damage / row._firecountatonce;
 
-		foreach (var l in emitter) {
+		foreach (var l in emitters) {
 			l.IsOneShot = true;
 			l.FixedDamageAtOnce = per_damage;
 		}

@@ -43,12 +43,12 @@ public class SkillCriticalBoosterAll : SkillBase {
 
 		// The message shows the single-unit table's values, and it is skipped when that table has
 		// no row for this level.
-		var Table = MFSkillCriticalBooster.Instance.Rows.Find(e=>e._level == Row._level);
-		if(Table != null)
+		var row = MFSkillCriticalBooster.Instance.Rows.Find(e=>e._level == Row._level);
+		if(row != null)
 		{
 			UIContentMain ui = UiForm.GetUI (MFDefine.UI_CONTENT_TYPE.MAIN) as UIContentMain;
 			if(ui != null){
-				ui.AddGuideMessage( MFUtil.Translation("GUIDE_CRITICAL_BOOSTER_ALL", (Table._level).ToString() , Table._addprobability.ToString("N0")), 3f, UIContentMain.GUIDE_MESSAGE_OPTION.SHOW_NOW );
+				ui.AddGuideMessage( MFUtil.Translation("GUIDE_CRITICAL_BOOSTER_ALL", (row._level).ToString() , row._addprobability.ToString("N0")), 3f, UIContentMain.GUIDE_MESSAGE_OPTION.SHOW_NOW );
 			}
 		}
 	}

@@ -50,12 +50,12 @@ public class SkillCrowCrash : SkillBase {
         List<string> projectile = new List<string>();
         var row = MFProjectile.Instance.GetRow(Row._projectileid);
         projectile.Add(row._id);
-        var emitter = Owner.CreateEmitterComponent(projectile);
+        var emitters = Owner.CreateEmitterComponent(projectile);
         var damage = Owner.Total_Dps * Row._damage;
         // The total is split across the shots fired at once: 900 over 3 shots gives 300 per shot.
         var per_damage = damage / row._firecountatonce;
 
-        foreach (var l in emitter)
+        foreach (var l in emitters)
         {
             l.IsOneShot = true;
             l.FixedDamageAtOnce = per_damage;

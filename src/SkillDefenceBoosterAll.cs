@@ -41,12 +41,12 @@ public class SkillDefenceBoosterAll : SkillBase {
 
 		// The message uses the single-unit table's defence value and is skipped when that row is
 		// missing.
-		var Table = MFSkillDefenceBooster.Instance.Rows.Find(e=>e._level == Row._level);
-		if(Table != null)
+		var row = MFSkillDefenceBooster.Instance.Rows.Find(e=>e._level == Row._level);
+		if(row != null)
 		{
 			UIContentMain ui = UiForm.GetUI (MFDefine.UI_CONTENT_TYPE.MAIN) as UIContentMain;
 			if(ui != null){
-				ui.AddGuideMessage( MFUtil.Translation("GUIDE_DEFENCE_BOOSTER_ALL", (Table._level).ToString() , Table._defencepercent.ToString("N0")), 3f, UIContentMain.GUIDE_MESSAGE_OPTION.SHOW_NOW );
+				ui.AddGuideMessage( MFUtil.Translation("GUIDE_DEFENCE_BOOSTER_ALL", (row._level).ToString() , row._defencepercent.ToString("N0")), 3f, UIContentMain.GUIDE_MESSAGE_OPTION.SHOW_NOW );
 			}
 		}
 	}
