@@ -41,7 +41,7 @@ public class SkillReflectionBarrierAll : SkillBase
 		List<UnitBase> friends = UnitManager.instance.UnitList.Where((UnitBase e) => e.Team == Owner.Team && !e.IsDead).ToList();
 		foreach (UnitBase unit in friends)
 		{
-			if (!(unit != null))
+			if (unit == null)
 			{
 				continue;
 			}
