@@ -149,7 +149,7 @@ public abstract class BulletBase : MonoBehaviour {
 		ResourceLoader.QuickInstantiate(TrailFXPath, position, rot, transform.localScale);
 	}
 
-	protected void SpawnTrailFXReculsive () {
+	protected void SpawnTrailFXRecursive () {
 		if (IsRecursiveTrail || TrailFXPath == string.Empty)
 			return;
 

@@ -29,7 +29,7 @@ public class DirectionalBullet : BulletBase {
 		SpriteRenderer sprite = GetComponent<SpriteRenderer>();
 		
 		if (ExistTrail) {
-			SpawnTrailFXReculsive();
+			SpawnTrailFXRecursive();
 		}
 	}
 

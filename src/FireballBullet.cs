@@ -62,7 +62,7 @@ public class FireballBullet : BulletBase {
 				{
 					FiredDirection = Vector3.up;
 				}
-				SpawnTrailFXReculsive();
+				SpawnTrailFXRecursive();
 			}
 			
 			Vector3 diff = FiredDirection * (Speed + ElapsedAcceleration) * Time.smoothDeltaTime * GetTimeScale();

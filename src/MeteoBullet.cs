@@ -66,7 +66,7 @@ public class MeteoBullet : BulletBase
 
 		HitDistance = 1.0f;
 
-		SpawnTrailFXReculsive();
+		SpawnTrailFXRecursive();
 	}
 	
 	protected override void OnFixedUpdate()

@@ -62,7 +62,7 @@ public class MissileBullet : BulletBase
 		}
 
 		if (ExistTrail == true && EmitOnIgnition == false)
-			SpawnTrailFXReculsive();
+			SpawnTrailFXRecursive();
 	}
 
 	protected override void OnFixedUpdate ()
@@ -82,7 +82,7 @@ public class MissileBullet : BulletBase
 			OnIgnition();
 
 			if (ExistTrail == true && EmitOnIgnition == true)
-				SpawnTrailFXReculsive();
+				SpawnTrailFXRecursive();
 		}
 
 		if (IsFalling == false)
