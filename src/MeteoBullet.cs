@@ -17,14 +17,14 @@ public class MeteoBullet : BulletBase
 	Vector3 StartScale = Vector3.zero;
 	Vector3 EndScale = Vector3.zero;
 
-	float ElapsedAcceration = 0f;
+	float ElapsedAcceleration = 0f;
 	
 	protected override void OnInitVariables ()
 	{
 		isHit = false;
 		IsMissed = false;
 		ElapsedLifeTime = 0f;
-		ElapsedAcceration = 0f;
+		ElapsedAcceleration = 0f;
 		Duration = 0f;
 		Distance = 0f;
 	}
@@ -76,8 +76,8 @@ public class MeteoBullet : BulletBase
 
 		// Progress adds a growing term so the meteor speeds up over time instead of moving at a
 		// constant rate.
-		float rate = (ElapsedLifeTime + Time.smoothDeltaTime * ElapsedAcceration) / Duration;
-		ElapsedAcceration += Time.smoothDeltaTime;
+		float rate = (ElapsedLifeTime + Time.smoothDeltaTime * ElapsedAcceleration) / Duration;
+		ElapsedAcceleration += Time.smoothDeltaTime;
 
 		if (SpawnAroundUnit == true)
 		{
