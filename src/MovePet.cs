@@ -6,14 +6,14 @@ public class MovePet : MovementBase
 	float AddVelocity = 0.020f;
 
 	Transform ParentObject;
-	Vector3 LocaPosInParent = Vector3.zero;
+	Vector3 LocalPosInParent = Vector3.zero;
 	bool InPosition = false;
 	float InPositionDistance = 0.2f;
 
 	public void SetTargetPosition(UnitBase unit, Vector3 localPosInParent)
 	{
 		ParentObject = unit.transform;
-		LocaPosInParent = localPosInParent;
+		LocalPosInParent = localPosInParent;
 	}
 
 	/// <summary>
@@ -21,7 +21,7 @@ public class MovePet : MovementBase
 	/// </summary>
 	protected override void FixedUpdate()
 	{
-		var global_target = ParentObject.position + LocaPosInParent;
+		var global_target = ParentObject.position + LocalPosInParent;
 
 		if (Vector3.Distance(transform.position, global_target) <= InPositionDistance)
 		{
