@@ -169,8 +169,8 @@ public class MissileBullet : BulletBase
 		transform.position += delta;
 		ElapsedAcceleration += InitialSpeed * Acceleration * Time.smoothDeltaTime * timeScale;
 		// Extra speed from acceleration is capped at 8 units per second in both phases.
-		if (ElapsedAcceleration > 8f)
-			ElapsedAcceleration = 8f;
+		if (ElapsedAcceleration > MaxAcceleration)
+			ElapsedAcceleration = MaxAcceleration;
 	}
 	
 	void UpdateAfterIgnition()
@@ -207,8 +207,8 @@ public class MissileBullet : BulletBase
 		Vector3 delta = Time.smoothDeltaTime * timeScale * (IgnitionSpeed + ElapsedAcceleration) * Direction;
 		transform.position += delta;
 		ElapsedAcceleration += IgnitionSpeed * Acceleration * Time.smoothDeltaTime * timeScale;
-		if (ElapsedAcceleration > 8f)
-			ElapsedAcceleration = 8f;
+		if (ElapsedAcceleration > MaxAcceleration)
+			ElapsedAcceleration = MaxAcceleration;
 	}
 	
 	protected override void OnReflection(int reflection_count)
