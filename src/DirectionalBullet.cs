@@ -73,7 +73,7 @@ public class DirectionalBullet : BulletBase {
 	protected override void OnHitWithFriend (Collider2D col)
 	{
 		// Heals only teammates other than the owner; Owner must be set.
-		if (HealOnFriendHit && col.gameObject != ((MonoBehaviour)Owner).gameObject) {
+		if (HealOnFriendHit && col.gameObject != Owner.gameObject) {
 			UnitBase friend = col.gameObject.GetComponent<UnitBase>();
 			if (friend.Team == Team && HealToUnit(friend)) {
 				Remove();

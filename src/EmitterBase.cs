@@ -80,7 +80,7 @@ public abstract class EmitterBase : MonoBehaviour
       // Damage for one volley is spread across its shots: DPS 100, delay 2s and 4 shots give 50
       // per bullet. The raw delay is used here, so speed bonuses do not lower damage per shot.
       // Zero shots makes this a division by zero.
-      return (Owner.Emitter_Dps * m_fireDelay) / (double)_fireCountAtOnce;
+      return (Owner.Emitter_Dps * m_fireDelay) / _fireCountAtOnce;
     }
   }
 

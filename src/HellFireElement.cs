@@ -38,7 +38,7 @@ public class HellFireElement : MonoBehaviour {
 	}
 
 	public void Initialize(UnitBase owner) {
-		Owner = owner as UnitBase;
+		Owner = owner;
 	}
 	
 	System.Collections.IEnumerator SpawnFX() {
