@@ -26,7 +26,6 @@ public class DirectionalBullet : BulletBase {
 		}
 		
 		transform.rotation *= Quaternion.FromToRotation(Direction, FiredDirection);
-		SpriteRenderer sprite = GetComponent<SpriteRenderer>();
 		
 		if (ExistTrail) {
 			SpawnTrailFXRecursive();

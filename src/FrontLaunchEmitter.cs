@@ -19,7 +19,7 @@ public class FrontLaunchEmitter : EmitterBase
         yield return new WaitForFixedUpdate();
 
         Transform socket_tf = FireSockets[0];
-        BulletBase bb = InstantiateBullet(socket_tf);
+        InstantiateBullet(socket_tf);
         // The percentage bonus stretches the gap between shots within a volley by the same rule as
         // the main cooldown.
         float delay = fireDelayAtOnce + (fireDelayAtOnce * Owner.AddFireDelayPercent * 0.01f);

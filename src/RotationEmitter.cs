@@ -22,7 +22,7 @@ public class RotationEmitter : EmitterBase
           break;
 
         Transform socket_tf = FireSockets[i];
-        BulletBase bullet = InstantiateBullet(socket_tf);
+        InstantiateBullet(socket_tf);
 
         remain_count_at_once--;
       }

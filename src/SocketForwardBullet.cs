@@ -20,8 +20,6 @@ public class SocketForwardBullet : BulletBase
 	{
 		FiredDirection = Direction;
 		ElapsedAcceleration = 0f;
-
-		SpriteRenderer sr = GetComponent<SpriteRenderer>();
 	}
 	
 	protected override void OnReflection (int reflection_count)

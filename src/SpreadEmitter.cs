@@ -18,7 +18,7 @@ public class SpreadEmitter : EmitterBase
         break;
 
       Transform socket_tf = FireSockets[i];
-      BulletBase bullet = InstantiateBullet(socket_tf);
+      InstantiateBullet(socket_tf);
 
       // The delay also follows the last shot, which lengthens the whole volley.
       float delay = fireDelayAtOnce + (fireDelayAtOnce * Owner.AddFireDelayPercent * 0.01f);
