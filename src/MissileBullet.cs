@@ -92,8 +92,7 @@ public class MissileBullet : BulletBase
 				if (Opponent != null)
 				{
 					float dist = Vector3.Distance(transform.position, Opponent.transform.position);
-					bool dist_check = dist <= HitDistance;
-					if (dist_check == true)
+					if (dist <= HitDistance)
 					{
 						OnHit();
 					}

@@ -111,8 +111,7 @@ public class StatusVisualizer : MonoBehaviour
                 continue;
             }
             
-            bool isState = Owner.IsUnitState(element.Status);
-            if (isState)
+            if (Owner.IsUnitState(element.Status))
             {
                 isEnabled = true;
                 // Remembers the shown entry so the next tick starts searching just after it.
