@@ -159,10 +159,10 @@ public class CameraController : MonoBehaviour {
 			float pow = Mathf.Lerp(power, 0.0f, ratio);
 			// The offset swings along the axis shake_count full sine cycles while its amplitude
 			// fades linearly to zero.
-			float dir = Mathf.Lerp(0, shake_count * 360.0f, ratio);
+			float angle = Mathf.Lerp(0, shake_count * 360.0f, ratio);
 			
 			
-			float sin_value = Mathf.Sin(dir * Mathf.Deg2Rad);
+			float sin_value = Mathf.Sin(angle * Mathf.Deg2Rad);
 			
 			ShakingVector = sin_value * axis * pow;
 			

@@ -32,16 +32,16 @@ public class MeteoBullet : BulletBase
 	protected override void OnFired()
 	{
 		// 화면 너비 내에서 운석이 랜덤 낙하하여야 함
-		float rand_distance = Random.Range(BackgroundManager.instance.GetLimitedLeftX(), BackgroundManager.instance.GetLimitedRightX());
+		float rand_x = Random.Range(BackgroundManager.instance.GetLimitedLeftX(), BackgroundManager.instance.GetLimitedRightX());
 		if (SpawnAroundUnit == true)
 		{
 			// Spawns below the bottom bound, spread twice as wide as the random x, so it rises
 			// toward the target.
-			StartPoint = BackgroundManager.instance.GetLimitedBottomY() * Vector3.up + Vector3.right * 2f * rand_distance + Vector3.down * 3f;
+			StartPoint = BackgroundManager.instance.GetLimitedBottomY() * Vector3.up + Vector3.right * 2f * rand_x + Vector3.down * 3f;
 		}
 		else
 		{
-			StartPoint = BackgroundManager.instance.GetLimitedTopY() * 1.2f * Vector3.up + Vector3.right * rand_distance;
+			StartPoint = BackgroundManager.instance.GetLimitedTopY() * 1.2f * Vector3.up + Vector3.right * rand_x;
 		}
 
 		float damage_error = Random.Range(ErrorRange.x, ErrorRange.y);

@@ -138,10 +138,10 @@ public abstract class MovementBase : MonoBehaviour
 
 			// Dead units follow the touch at half speed.
 			var vel_speed = Time.smoothDeltaTime * (Owner.IsDead ? 5.0f : 10.0f);
-			var get_pos = Vector3.Lerp(transform.position, target, vel_speed);
+			var next_pos = Vector3.Lerp(transform.position, target, vel_speed);
 
 			this.MoveDirection = (target - transform.position).normalized;
-			rigid_body.MovePosition(get_pos);
+			rigid_body.MovePosition(next_pos);
 		}
 		else if (MoveDirection.sqrMagnitude > 0)
 		{

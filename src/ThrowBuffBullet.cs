@@ -81,10 +81,10 @@ public class ThrowBuffBullet : BulletBase, IBuffBullet
 			y_axis = owner_pos.y + ThrowForce;
 		}
 		// y축은 공통
-		float distance_ratio = Mathf.Abs(target_pos.x - owner_pos.x) * 0.5f;
+		float half_distance = Mathf.Abs(target_pos.x - owner_pos.x) * 0.5f;
 		// The apex x is halfway between owner and target; e.g. owner x 0 and target x 4 give apex
 		// x 2.
-		Vector3 max_point = target_pos.x > owner_pos.x ? owner_pos + Vector3.right * distance_ratio : target_pos + Vector3.right * distance_ratio;
+		Vector3 max_point = target_pos.x > owner_pos.x ? owner_pos + Vector3.right * half_distance : target_pos + Vector3.right * half_distance;
 		max_point.y = y_axis;
 		// 실질 진행방향은 최고 y 포인트를 지나서 target을 holding 하고 있기 때문에, 진행방향은 포물선에서 떨어지는 아래 지점을 기준으로 잡아줌.
 		Force = (max_point - owner_pos).normalized * Speed;
