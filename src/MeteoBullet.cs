@@ -17,14 +17,14 @@ public class MeteoBullet : BulletBase
 	Vector3 StartScale = Vector3.zero;
 	Vector3 EndScale = Vector3.zero;
 
-	float ElapsedAcceration = 0f;
+	float ElapsedAcceleration = 0f;
 	
 	protected override void OnInitVariables ()
 	{
 		isHit = false;
 		IsMissed = false;
 		ElapsedLifeTime = 0f;
-		ElapsedAcceration = 0f;
+		ElapsedAcceleration = 0f;
 		Duration = 0f;
 		Distance = 0f;
 	}
@@ -32,16 +32,16 @@ public class MeteoBullet : BulletBase
 	protected override void OnFired()
 	{
 		// 화면 너비 내에서 운석이 랜덤 낙하하여야 함
-		float rand_distance = Random.Range(BackgroundManager.instance.GetLimitedLeftX(), BackgroundManager.instance.GetLimitedRightX());
+		float rand_x = Random.Range(BackgroundManager.instance.GetLimitedLeftX(), BackgroundManager.instance.GetLimitedRightX());
 		if (SpawnAroundUnit == true)
 		{
 			// Spawns below the bottom bound, spread twice as wide as the random x, so it rises
 			// toward the target.
-			StartPoint = BackgroundManager.instance.GetLimitedBottomY() * Vector3.up + Vector3.right * 2f * rand_distance + Vector3.down * 3f;
+			StartPoint = BackgroundManager.instance.GetLimitedBottomY() * Vector3.up + Vector3.right * 2f * rand_x + Vector3.down * 3f;
 		}
 		else
 		{
-			StartPoint = BackgroundManager.instance.GetLimitedTopY() * 1.2f * Vector3.up + Vector3.right * rand_distance;
+			StartPoint = BackgroundManager.instance.GetLimitedTopY() * 1.2f * Vector3.up + Vector3.right * rand_x;
 		}
 
 		float damage_error = Random.Range(ErrorRange.x, ErrorRange.y);
@@ -66,7 +66,7 @@ public class MeteoBullet : BulletBase
 
 		HitDistance = 1.0f;
 
-		SpawnTrailFXReculsive();
+		SpawnTrailFXRecursive();
 	}
 	
 	protected override void OnFixedUpdate()
@@ -76,8 +76,8 @@ public class MeteoBullet : BulletBase
 
 		// Progress adds a growing term so the meteor speeds up over time instead of moving at a
 		// constant rate.
-		float rate = (ElapsedLifeTime + Time.smoothDeltaTime * ElapsedAcceration) / Duration;
-		ElapsedAcceration += Time.smoothDeltaTime;
+		float rate = (ElapsedLifeTime + Time.smoothDeltaTime * ElapsedAcceleration) / Duration;
+		ElapsedAcceleration += Time.smoothDeltaTime;
 
 		if (SpawnAroundUnit == true)
 		{

@@ -62,7 +62,7 @@ public class MissileBullet : BulletBase
 		}
 
 		if (ExistTrail == true && EmitOnIgnition == false)
-			SpawnTrailFXReculsive();
+			SpawnTrailFXRecursive();
 	}
 
 	protected override void OnFixedUpdate ()
@@ -82,7 +82,7 @@ public class MissileBullet : BulletBase
 			OnIgnition();
 
 			if (ExistTrail == true && EmitOnIgnition == true)
-				SpawnTrailFXReculsive();
+				SpawnTrailFXRecursive();
 		}
 
 		if (IsFalling == false)
@@ -92,8 +92,7 @@ public class MissileBullet : BulletBase
 				if (Opponent != null)
 				{
 					float dist = Vector3.Distance(transform.position, Opponent.transform.position);
-					bool dist_check = dist <= HitDistance;
-					if (dist_check == true)
+					if (dist <= HitDistance)
 					{
 						OnHit();
 					}
@@ -169,8 +168,8 @@ public class MissileBullet : BulletBase
 		transform.position += delta;
 		ElapsedAcceleration += InitialSpeed * Acceleration * Time.smoothDeltaTime * timeScale;
 		// Extra speed from acceleration is capped at 8 units per second in both phases.
-		if (ElapsedAcceleration > 8f)
-			ElapsedAcceleration = 8f;
+		if (ElapsedAcceleration > MaxAcceleration)
+			ElapsedAcceleration = MaxAcceleration;
 	}
 	
 	void UpdateAfterIgnition()
@@ -207,8 +206,8 @@ public class MissileBullet : BulletBase
 		Vector3 delta = Time.smoothDeltaTime * timeScale * (IgnitionSpeed + ElapsedAcceleration) * Direction;
 		transform.position += delta;
 		ElapsedAcceleration += IgnitionSpeed * Acceleration * Time.smoothDeltaTime * timeScale;
-		if (ElapsedAcceleration > 8f)
-			ElapsedAcceleration = 8f;
+		if (ElapsedAcceleration > MaxAcceleration)
+			ElapsedAcceleration = MaxAcceleration;
 	}
 	
 	protected override void OnReflection(int reflection_count)
