@@ -56,7 +56,7 @@ public abstract class UnitBase : MonoBehaviour
 
     public List<SpriteRenderer> UnitRenderers = new List<SpriteRenderer>();
     public List<SpriteRenderer> WingRenderers = new List<SpriteRenderer>();
-    private float InitialWingSpeed = 1f;
+    private float InitialWingDuration = 1f;
 
     // USER STATUS INFO
     public float AddCriticalPercent = 0f;
@@ -68,7 +68,7 @@ public abstract class UnitBase : MonoBehaviour
     public List<SkillBase> LogicSkills = new List<SkillBase>();
     public float WingSpeed = 1f;
     private float CurrentAlpha = 1f;
-    private float InitialRatius;
+    private float InitialRadius;
     public List<CallbackOnReflect> ReflectFuncs = new List<CallbackOnReflect>();
     private Color StunTextColor = Color.magenta;
     protected bool IsEnableScaleMotion = true;
@@ -253,7 +253,7 @@ public abstract class UnitBase : MonoBehaviour
 
     public int EmitterCount { get { return LogicEmitters.Count; } }
 
-    public Vector3 UnitScale { get { return Vector3.one * InitialRatius; } }
+    public Vector3 UnitScale { get { return Vector3.one * InitialRadius; } }
 
     public STATUS Status { get { return m_Status; } }
 
@@ -355,7 +355,7 @@ public abstract class UnitBase : MonoBehaviour
         if (EmitterSocket == null) EmitterSocket = transform;
 
         UnitCollider = GetComponent<CircleCollider2D>();
-        InitialRatius = UnitCollider.radius;
+        InitialRadius = UnitCollider.radius;
 
         RootRenderer = GetComponent<SpriteRenderer>();
 
@@ -412,7 +412,7 @@ public abstract class UnitBase : MonoBehaviour
 
         WingTweens = GetComponentsInChildren<TweenRotation>();
         // The first tween's duration is the baseline that SetWingSpeed divides by.
-        if (WingTweens.Length > 0) InitialWingSpeed = WingTweens[0].duration;
+        if (WingTweens.Length > 0) InitialWingDuration = WingTweens[0].duration;
 
         if (IsMainUnit)
         {
@@ -573,24 +573,24 @@ public abstract class UnitBase : MonoBehaviour
 
     public EmitterBase CreateEmitterComponent(MFProjectileRow pj_row)
     {
-        var obj = ResourceLoader.QuickInstantiate("Emitter/" + pj_row._emitter);
-        if (obj == null)
+        var emitter_go = ResourceLoader.QuickInstantiate("Emitter/" + pj_row._emitter);
+        if (emitter_go == null)
         {
             Debug.LogError("Projectile emitter is invalid : " + pj_row._emitter);
             return null;
         }
 
-        var emitter_component = obj.GetComponent<EmitterBase>();
+        var emitter_component = emitter_go.GetComponent<EmitterBase>();
         emitter_component.Initialize(this, pj_row);
 
         if (EmitterSocket == null || emitter_component.IsAttachedOnSocket == false)
-            obj.transform.parent = transform;
+            emitter_go.transform.parent = transform;
         else
-            obj.transform.parent = EmitterSocket;
+            emitter_go.transform.parent = EmitterSocket;
 
-        obj.transform.localPosition = Vector3.zero;
-        obj.transform.localRotation = Quaternion.identity;
-        obj.transform.localScale = Vector3.one;
+        emitter_go.transform.localPosition = Vector3.zero;
+        emitter_go.transform.localRotation = Quaternion.identity;
+        emitter_go.transform.localScale = Vector3.one;
 
         return emitter_component;
     }
@@ -627,7 +627,7 @@ public abstract class UnitBase : MonoBehaviour
             // A larger multiplier gives a shorter tween duration, so the wings flap faster. With
             // an initial duration of 0.5, a multiplier of 2 gives 0.25, and the 0.01 used for stun
             // and death gives 50, which is nearly still.
-            mult = InitialWingSpeed / mult;
+            mult = InitialWingDuration / mult;
             for (int i = 0; i < WingTweens.Length; ++i)
             {
                 if (WingTweens[i] == null) continue;
@@ -767,12 +767,12 @@ public abstract class UnitBase : MonoBehaviour
         StartCoroutine(CRegenProcess(duration, total_heal, tick_count));
     }
 
-    private IEnumerator CRegenProcess(float duration, double total_damage, int tick_count)
+    private IEnumerator CRegenProcess(float duration, double total_heal, int tick_count)
     {
         AddUnitStatus(STATUS.REGEN);
         ++RegenCount;
 
-        double tick_damage = total_damage / tick_count;
+        double tick_heal = total_heal / tick_count;
         float step = duration / tick_count;
 
         int current_tick_count = 0;
@@ -781,7 +781,7 @@ public abstract class UnitBase : MonoBehaviour
         // the float step does too.
         while (current_tick_count < tick_count)
         {
-            Healed(tick_damage, transform.position + Vector3.up, null);
+            Healed(tick_heal, transform.position + Vector3.up, null);
             yield return new WaitForSeconds(step);
             ++current_tick_count;
         }
@@ -1048,9 +1048,9 @@ public abstract class UnitBase : MonoBehaviour
         while (elapsed_time < hit_time)
         {
             elapsed_time += Time.smoothDeltaTime;
-            bool shirnk = elapsed_time < hit_time * 0.5f;
+            bool shrink = elapsed_time < hit_time * 0.5f;
             float ratio = elapsed_time / hit_time;
-            if (shirnk)
+            if (shrink)
                 transform.localScale = Vector3.Lerp(org_scl, dest_scl, ratio * 2f);
             else
                 transform.localScale = Vector3.Lerp(dest_scl, org_scl, (ratio - 0.5f) * 2f);
@@ -1162,11 +1162,11 @@ public abstract class UnitBase : MonoBehaviour
 
         if (StatusChecker != null)
         {
-            GameObject tooltip = StatusChecker.gameObject;
+            GameObject status_visualizer = StatusChecker.gameObject;
             // The status visualizer is detached before caching, so it is not taken along with this
             // unit's object.
-            tooltip.transform.parent = null;
-            ResourceLoader.RemoveAsCaching(tooltip);
+            status_visualizer.transform.parent = null;
+            ResourceLoader.RemoveAsCaching(status_visualizer);
         }
 
         // This component is destroyed before the GameObject is handled. The main unit's object is
