@@ -557,9 +557,7 @@ public class Unit : UnitBase
 
         foreach (var skill in LevelDescription.SkillList)
         {
-            var attached_script = this.gameObject.AddComponent(skill.SkillData.SkillType);
-
-            var script = attached_script as SkillBase;
+            var script = this.gameObject.AddComponent(skill.SkillData.SkillType) as SkillBase;
             // The cast assumes every SkillType derives from SkillBase. These instances go into
             // LogicSkills, so the next Initialize can remove them.
             script.Initialize(this, skill.SkillData.DB, skill.SkillLevel);
@@ -591,9 +589,7 @@ public class Unit : UnitBase
         if (previous_skill != null && ((previous_skill as SkillBase).IsOneShot) == true)
             return;
 
-        var attached_script = this.gameObject.AddComponent(skill_data.SkillType);
-
-        var script = attached_script as SkillBase;
+        var script = this.gameObject.AddComponent(skill_data.SkillType) as SkillBase;
         script.Initialize(this, skill_data.DB, skill_level, one_shot);
     }
 
