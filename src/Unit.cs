@@ -115,12 +115,12 @@ public class Unit : UnitBase
             else
             {
                 var HalfHP = (MaxHP * 0.5);
-                var HalfLowHP = (MaxHP * 0.3f);
+                var DangerHP = (MaxHP * 0.3f);
                 // The 30% band is checked before the 50% band so that one big hit that passes both
                 // thresholds raises only OnDangerHP. Either event fires only on the set that
                 // crosses its threshold downward, so healing and repeated damage below it do not
                 // repeat it.
-                if (previousHP > HalfLowHP && m_HP <= HalfLowHP)
+                if (previousHP > DangerHP && m_HP <= DangerHP)
                 {
                     OnDangerHP();
                 }
