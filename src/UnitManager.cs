@@ -686,17 +686,17 @@ public class UnitManager : MonoBehaviour
 		}
 
 
-		string unit_prefab = target_unit_row._id;
+		string unit_id = target_unit_row._id;
 
 		// These two ids are swapped for their _M variants on 3 of 10 rolls (0, 1 or 2 out of 0 to
 		// 9).
-		if(unit_prefab == "DEVELOPER_ALPHA_D" && UnityEngine.Random.Range(0,10) < 3)
+		if(unit_id == "DEVELOPER_ALPHA_D" && UnityEngine.Random.Range(0,10) < 3)
 		{
-			unit_prefab = "DEVELOPER_ALPHA_D_M";
+			unit_id = "DEVELOPER_ALPHA_D_M";
 		}
-		else if(unit_prefab == "DEVELOPER_BETA_D" && UnityEngine.Random.Range(0,10) < 3)
+		else if(unit_id == "DEVELOPER_BETA_D" && UnityEngine.Random.Range(0,10) < 3)
 		{
-			unit_prefab = "DEVELOPER_BETA_D_M";
+			unit_id = "DEVELOPER_BETA_D_M";
 		}
 
 		// Only for developer
@@ -708,7 +708,7 @@ public class UnitManager : MonoBehaviour
 			return SpawnUnit(GameManager.instance.SpawnUnitID, team);
 		}
 
-		return SpawnUnit(unit_prefab, 1, team);
+		return SpawnUnit(unit_id, 1, team);
 	}
 
 	/// <summary>
