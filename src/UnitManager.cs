@@ -400,9 +400,8 @@ public class UnitManager : MonoBehaviour
 													                        MissionManager.instance.OnMix();
 
 			                                                    			// Coins are taken only after a unit was actually
-			                                                    			// spawned. The price is truncated to int, so 99.9
-			                                                    			// costs 99.
-			                                                    			PlayerManager.UseCoin((int)mix_row._price);
+			                                                    			// spawned.
+			                                                    			PlayerManager.UseCoin(mix_row._price);
 			                                                    			if(EventOnUnitMixed != null)
 			                                                    			{
 			                                                    				EventOnUnitMixed(new_unit);
@@ -681,8 +680,7 @@ public class UnitManager : MonoBehaviour
 				                                                .ToList();
 			}
 
-			int spawn_idx = UnityEngine.Random.Range(0, unit_list.Count);
-			target_unit_row = unit_list[spawn_idx];
+			target_unit_row = unit_list[UnityEngine.Random.Range(0, unit_list.Count)];
 		}
 
 
