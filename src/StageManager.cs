@@ -112,16 +112,16 @@ public class StageManager : MonoBehaviour
 
             // GetDebugTime returns -1 when no override is set; any other value replaces the table
             // time for normal and boss stages alike.
-            float dtime = (UiForm.GetUI(MFDefine.UI_CONTENT_TYPE.MAIN) as UIContentMain).GetDebugTime();
-            float rtime = dtime == -1 ? Row._time : dtime;
+            float debug_time = (UiForm.GetUI(MFDefine.UI_CONTENT_TYPE.MAIN) as UIContentMain).GetDebugTime();
+            float row_time = debug_time == -1 ? Row._time : debug_time;
 
-            Time = (IsBoss) ? Row._bosstime : rtime;
+            Time = (IsBoss) ? Row._bosstime : row_time;
 
             UnitManager.instance.GetTotalDps();
 
             if (IsBoss)
             {
-                Time = dtime == -1 ? Row._bosstime : dtime;
+                Time = debug_time == -1 ? Row._bosstime : debug_time;
                 double eachbossdps = Row._totalbossdps;
                 // Boss HP uses the normal-stage _time, not _bosstime, so it equals three normal
                 // stages of total DPS.
@@ -135,7 +135,7 @@ public class StageManager : MonoBehaviour
             }
             else
             {
-                Time = rtime;
+                Time = row_time;
                 HP = Row._totaldps * Time;
 
                 LimitedDps = Row._totaldps;
@@ -155,19 +155,19 @@ public class StageManager : MonoBehaviour
                 }
             
 
-                float stime = dtime == -1 ? NextRow._time : dtime;
+                float next_row_time = debug_time == -1 ? NextRow._time : debug_time;
 
-                double next_total_dps = (NextRow._totaldps+NextRow._additionaldps) * stime;
+                double next_hp = (NextRow._totaldps+NextRow._additionaldps) * next_row_time;
                 // Progress through the stage, from 0 at sub-stage 1 up to 29/30 at sub-stage 30.
                 // Sub-stage 16 gives 0.5, halfway to the next stage's values.
                 float per = (sub_stage_number - 1) / (float)30;
 
                 // Sub-stage 1 keeps this row's HP; later sub-stages move toward the next row's HP,
                 // which includes _additionaldps.
-                HP = MFMathUtil.Lerp(HP, next_total_dps, per);
+                HP = MFMathUtil.Lerp(HP, next_hp, per);
 
-                double next_friends_hp = NextRow._friendshp / stime;
-                Dps = MFMathUtil.Lerp(Dps, next_friends_hp, per);
+                double next_dps = NextRow._friendshp / next_row_time;
+                Dps = MFMathUtil.Lerp(Dps, next_dps, per);
 
 
                 LimitedDps = MFMathUtil.Lerp(Row._totaldps+Row._additionaldps, NextRow._totaldps + NextRow._additionaldps, per);
