@@ -382,8 +382,8 @@ public class StageManager : MonoBehaviour
     private void CallbackOnEndSuccessGame()
     {
         UiForm.CloseAll();
-        UiForm loopingui = UiForm.GetUI(MFDefine.UI_CONTENT_TYPE.LOADING);
-        loopingui.Open(GameManager.GAME_STATE.START_GAME);
+        UiForm loadingui = UiForm.GetUI(MFDefine.UI_CONTENT_TYPE.LOADING);
+        loadingui.Open(GameManager.GAME_STATE.START_GAME);
     }
     private void CallbackOnBattle()
     {
