@@ -115,12 +115,12 @@ public class Unit : UnitBase
             else
             {
                 var HalfHP = (MaxHP * 0.5);
-                var HalfLowHP = (MaxHP * 0.3f);
+                var DangerHP = (MaxHP * 0.3f);
                 // The 30% band is checked before the 50% band so that one big hit that passes both
                 // thresholds raises only OnDangerHP. Either event fires only on the set that
                 // crosses its threshold downward, so healing and repeated damage below it do not
                 // repeat it.
-                if (previousHP > HalfLowHP && m_HP <= HalfLowHP)
+                if (previousHP > DangerHP && m_HP <= DangerHP)
                 {
                     OnDangerHP();
                 }
@@ -557,9 +557,7 @@ public class Unit : UnitBase
 
         foreach (var skill in LevelDescription.SkillList)
         {
-            var attached_script = this.gameObject.AddComponent(skill.SkillData.SkillType);
-
-            var script = attached_script as SkillBase;
+            var script = this.gameObject.AddComponent(skill.SkillData.SkillType) as SkillBase;
             // The cast assumes every SkillType derives from SkillBase. These instances go into
             // LogicSkills, so the next Initialize can remove them.
             script.Initialize(this, skill.SkillData.DB, skill.SkillLevel);
@@ -591,9 +589,7 @@ public class Unit : UnitBase
         if (previous_skill != null && ((previous_skill as SkillBase).IsOneShot) == true)
             return;
 
-        var attached_script = this.gameObject.AddComponent(skill_data.SkillType);
-
-        var script = attached_script as SkillBase;
+        var script = this.gameObject.AddComponent(skill_data.SkillType) as SkillBase;
         script.Initialize(this, skill_data.DB, skill_level, one_shot);
     }
 

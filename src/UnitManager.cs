@@ -400,9 +400,8 @@ public class UnitManager : MonoBehaviour
 													                        MissionManager.instance.OnMix();
 
 			                                                    			// Coins are taken only after a unit was actually
-			                                                    			// spawned. The price is truncated to int, so 99.9
-			                                                    			// costs 99.
-			                                                    			PlayerManager.UseCoin((int)mix_row._price);
+			                                                    			// spawned.
+			                                                    			PlayerManager.UseCoin(mix_row._price);
 			                                                    			if(EventOnUnitMixed != null)
 			                                                    			{
 			                                                    				EventOnUnitMixed(new_unit);
@@ -681,22 +680,21 @@ public class UnitManager : MonoBehaviour
 				                                                .ToList();
 			}
 
-			int spawn_idx = UnityEngine.Random.Range(0, unit_list.Count);
-			target_unit_row = unit_list[spawn_idx];
+			target_unit_row = unit_list[UnityEngine.Random.Range(0, unit_list.Count)];
 		}
 
 
-		string unit_prefab = target_unit_row._id;
+		string unit_id = target_unit_row._id;
 
 		// These two ids are swapped for their _M variants on 3 of 10 rolls (0, 1 or 2 out of 0 to
 		// 9).
-		if(unit_prefab == "DEVELOPER_ALPHA_D" && UnityEngine.Random.Range(0,10) < 3)
+		if(unit_id == "DEVELOPER_ALPHA_D" && UnityEngine.Random.Range(0,10) < 3)
 		{
-			unit_prefab = "DEVELOPER_ALPHA_D_M";
+			unit_id = "DEVELOPER_ALPHA_D_M";
 		}
-		else if(unit_prefab == "DEVELOPER_BETA_D" && UnityEngine.Random.Range(0,10) < 3)
+		else if(unit_id == "DEVELOPER_BETA_D" && UnityEngine.Random.Range(0,10) < 3)
 		{
-			unit_prefab = "DEVELOPER_BETA_D_M";
+			unit_id = "DEVELOPER_BETA_D_M";
 		}
 
 		// Only for developer
@@ -708,7 +706,7 @@ public class UnitManager : MonoBehaviour
 			return SpawnUnit(GameManager.instance.SpawnUnitID, team);
 		}
 
-		return SpawnUnit(unit_prefab, 1, team);
+		return SpawnUnit(unit_id, 1, team);
 	}
 
 	/// <summary>
