@@ -4,13 +4,13 @@ using System.Collections.Generic;
 public class BGMPlayer : MonoBehaviour
 {
 	public List<AudioClip> BGMList = new List<AudioClip>();
-	AudioSource ASorece = null;
+	AudioSource ASource = null;
 	int CurrentIndex = -1;
 
 	void Awake()
 	{
-		ASorece = GetComponent<AudioSource>();
-		ASorece.mute = PlayerManager.PlayerAsset.IsMuteBGM;
+		ASource = GetComponent<AudioSource>();
+		ASource.mute = PlayerManager.PlayerAsset.IsMuteBGM;
 	}
 	
 	void Start ()
@@ -29,8 +29,8 @@ public class BGMPlayer : MonoBehaviour
 			CurrentIndex = 0;
 
 		AudioClip audio_clip = BGMList[CurrentIndex];
-		ASorece.clip = audio_clip;
-		ASorece.Play();
+		ASource.clip = audio_clip;
+		ASource.Play();
 
 		// Schedules the next track by clip length, so the list plays in order and repeats.
 		Invoke("PlayBGM", audio_clip.length);
@@ -38,6 +38,6 @@ public class BGMPlayer : MonoBehaviour
 
 	public void SetMute(bool is_mute)
 	{
-		ASorece.mute = is_mute;
+		ASource.mute = is_mute;
 	}
 }
