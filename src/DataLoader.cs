@@ -197,7 +197,7 @@ public class DataLoader : MonoBehaviour
 		}
 
         SoundManager.SetMute(PlayerManager.PlayerAsset.IsMute);
-        SoundManager.SetMutBGM(PlayerManager.PlayerAsset.IsMute);
+        SoundManager.SetMuteBGM(PlayerManager.PlayerAsset.IsMute);
 		
 		// With no language chosen yet, the save and the loaded flag wait for the popup to close,
 		// which holds back the scene change in Update.

@@ -33,7 +33,7 @@ public class SoundManager : MonoBehaviour
 		IsMute = is_mute;
 	}
 
-	public static void SetMutBGM(bool is_mute)
+	public static void SetMuteBGM(bool is_mute)
 	{
 		IsMuteBGM = is_mute;
 		BGMPlayer bgm_player = Object.FindObjectOfType<BGMPlayer>();

@@ -225,7 +225,7 @@ public class UIContentOption : UiForm
         if (UIToggle.current != Tg_MuteBGM)
             return;
 
-        SoundManager.SetMutBGM(Tg_MuteBGM.value);
+        SoundManager.SetMuteBGM(Tg_MuteBGM.value);
         PlayerManager.PlayerAsset.IsMuteBGM = Tg_MuteBGM.value;
         PlayerManager.instance.SaveClient(false);
     }
