@@ -106,13 +106,13 @@ public class TalkManager : MonoBehaviour
     }
 
 
-    public void PlayTalk(UnitBase unit, string context,  float duration)
+    public void PlayTalk(UnitBase unit, string message,  float duration)
     {
         GameObject balloon_go = ResourceLoader.QuickInstantiate("UI/Others/InGameBalloon");
         balloon_go.transform.parent = MFUtil.GetUICamera().transform;
         balloon_go.transform.localScale = Vector3.one;
         UILabel lb = MFUtil.MakeLabel(balloon_go, "LbMessage");
-        lb.text = context;
+        lb.text = message;
         Convert2DTo3D updator = balloon_go.AddComponent<Convert2DTo3D>();
         updator.Initialize(unit.gameObject, Vector3.up, duration);
     }
