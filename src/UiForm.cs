@@ -624,20 +624,20 @@ public class UiForm : MonoBehaviour
         // whose own name matches.
         for (int i = 0; i < parent.childCount; ++i)
         {
-            Transform m_Transform = parent.GetChild( i );
-            Transform find = FindObject(name, m_Transform );
+            Transform child = parent.GetChild( i );
+            Transform find = FindObject(name, child );
             if( null != find )
             {
                 return find;
             }
 
             // 이름이 바로 검출 되면 오브젝트 리턴
-            if ( NameReMake( m_Transform.name ) != name)
+            if ( NameReMake( child.name ) != name)
             {
                 continue;
             }
 
-            return m_Transform;
+            return child;
         }
         return null;
     }
@@ -651,13 +651,13 @@ public class UiForm : MonoBehaviour
     private string NameReMake(string oriName)
     {
         // unity 중복 이름 처리를 위해 삽입되는 칙칙이 [0], [1]같은 효과를 제거해준다.
-        int preLength = oriName.IndexOf('[');
-        int postLength = oriName.IndexOf(']');
+        int openIndex = oriName.IndexOf('[');
+        int closeIndex = oriName.IndexOf(']');
 
-        if (postLength == -1)
+        if (closeIndex == -1)
             return oriName;
 
-        string reName = oriName.Remove(preLength, postLength - preLength + 1);
+        string reName = oriName.Remove(openIndex, closeIndex - openIndex + 1);
         return reName;
     }
     
