@@ -916,9 +916,7 @@ public class UIContentUnitInfo : UiForm
             {
                 is_exist_recipe = false;
                 lock_root.SetActive(true);
-                var lock_str = string.Empty;
-                lock_str = MFUtil.Translation("ACHIEVE_STAGE", row_result._aquirestagelevel.ToString("N0"));
-                MFUtil.MakeLabel(child, "Lb_Lock").text = lock_str;
+                MFUtil.MakeLabel(child, "Lb_Lock").text = MFUtil.Translation("ACHIEVE_STAGE", row_result._aquirestagelevel.ToString("N0"));
                 is_lock = true;
             }
             else

@@ -498,9 +498,8 @@ public class UIManager : MonoBehaviour {
 
             float ratio = Mathf.Clamp(elapsed / duration, 0f, 1f);
             Vector3 AddPos = right * Mathf.Sin(180f * ratio * Mathf.Deg2Rad);
-            Vector3 SlerpedPos = Vector3.Lerp(start_position, end_position, ratio) + AddPos;
 
-            fx.transform.position = SlerpedPos;
+            fx.transform.position = Vector3.Lerp(start_position, end_position, ratio) + AddPos;
 
             // Ends the loop on the frame ratio reaches 1, so the icon lands exactly on the target.
             if (ratio >= 1f)

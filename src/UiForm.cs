@@ -657,8 +657,7 @@ public class UiForm : MonoBehaviour
         if (closeIndex == -1)
             return oriName;
 
-        string reName = oriName.Remove(openIndex, closeIndex - openIndex + 1);
-        return reName;
+        return oriName.Remove(openIndex, closeIndex - openIndex + 1);
     }
     
     /// <summary>
