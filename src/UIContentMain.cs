@@ -565,7 +565,7 @@ public class UIContentMain : UiForm
         // of 8 gives 0.3. With no friends the ratio is 0, which also avoids dividing by zero.
         var friends = UnitManager.instance.UnitList.Where(e => e.Team == MFDefine.TEAM.FRIEND).ToList();
         var dead_count = friends.Count(e => e.IsDead);
-        float ratio = friends.Count > 0 ? (float)dead_count / (float)friends.Count : 0f;
+        float ratio = friends.Count > 0 ? (float)dead_count / friends.Count : 0f;
         PanelVignetting.alpha = Mathf.Lerp(0, 0.6f, ratio);
     }
 
