@@ -205,7 +205,7 @@ public class UiForm : MonoBehaviour
     {
         IsInitialized = true;
         // 자신을 enum으로 가지고있는다. 앞으로 모든 offen하게 쓸 일 있을 때 이걸 이용한다.
-        if ((int)content_type != 0)
+        if (content_type != MFDefine.UI_CONTENT_TYPE.NONE)
         {
             if (UIContents.ContainsKey(content_type))
             {
