@@ -124,8 +124,8 @@ public class UIContentUnitInfo : UiForm
         LbEquipGemName = MakeLabel("Lb_EquipGemName");
         IconGem = MakeSprite("Icon_Gem");
 
-        var on_press = MakeButton("Btn_Gem", OnUnEquip);
-        EventDelegate.Add(on_press.onPress, OnPressCurrentEquip);
+        var btn_gem = MakeButton("Btn_Gem", OnUnEquip);
+        EventDelegate.Add(btn_gem.onPress, OnPressCurrentEquip);
 
         for (int i = 0; i < 7; i++)
         {
@@ -317,12 +317,12 @@ public class UIContentUnitInfo : UiForm
             MFUtil.MakeLabel(child, "Lb_Count").text = gem_count.ToString("N0");
             MFUtil.MakeLabel(child, "Lb_GemName").text = MFUtil.Translation(gem_row._name);
 
-            var on_press = MFUtil.MakeButton(child, "Btn_Gem");
+            var btn_gem = MFUtil.MakeButton(child, "Btn_Gem");
             // Reused children keep the handlers from the last refresh, so both lists are cleared
             // before new ones are added, or one click would fire several gem menus.
-            on_press.onClick.Clear();
-            on_press.onPress.Clear();
-            EventDelegate.Add(on_press.onPress, () =>
+            btn_gem.onClick.Clear();
+            btn_gem.onPress.Clear();
+            EventDelegate.Add(btn_gem.onPress, () =>
                 {
                     UIManager.instance.ShowTouchGuide(MFUtil.Translation(gem_row._name), MFUtil.Translation(gem_row._description, gem_row._param1), false);
                 });
@@ -330,7 +330,7 @@ public class UIContentUnitInfo : UiForm
             // The handle is fetched once here, so the menu opens on whichever unequipped instance
             // of this gem was first in the list at refresh time.
             var target_gem = PlayerManager.PlayerAsset.PlayerGems.Find(e => e.ID == gem_row._id && e.UnitOrgID == string.Empty);
-            EventDelegate.Add(on_press.onClick, () =>
+            EventDelegate.Add(btn_gem.onClick, () =>
                 {
                     var gem_menu = GetUI(MFDefine.UI_CONTENT_TYPE.GEM_MENU) as UIContentGemMenu;
                     gem_menu.SetCallback(OnEquipGem, OnSellGem);
@@ -817,9 +817,9 @@ public class UIContentUnitInfo : UiForm
 
             var mix_row = target_mixes[i];            
 
-            var has_mtrl_1 = MFUtil.MakeSprite(child, "Icon_Mtrl_1");
-            var has_mtrl_2 = MFUtil.MakeSprite(child, "Icon_Mtrl_2");
-            var has_mtrl_3 = MFUtil.MakeSprite(child, "Icon_Mtrl_3");
+            var icon_mtrl_1 = MFUtil.MakeSprite(child, "Icon_Mtrl_1");
+            var icon_mtrl_2 = MFUtil.MakeSprite(child, "Icon_Mtrl_2");
+            var icon_mtrl_3 = MFUtil.MakeSprite(child, "Icon_Mtrl_3");
             var lb_mtrl_1 = MFUtil.MakeLabel(child, "Lb_Mtrl_1");
             var lb_mtrl_2 = MFUtil.MakeLabel(child, "Lb_Mtrl_2");
             var lb_mtrl_3 = MFUtil.MakeLabel(child, "Lb_Mtrl_3");
@@ -844,9 +844,9 @@ public class UIContentUnitInfo : UiForm
                 is_exist_recipe = is_exist_1 && is_exist_2;
             }
 
-            has_mtrl_1.spriteName = row_1._spritename;
-            has_mtrl_2.spriteName = row_2._spritename;
-            has_mtrl_3.spriteName = row_result._spritename;
+            icon_mtrl_1.spriteName = row_1._spritename;
+            icon_mtrl_2.spriteName = row_2._spritename;
+            icon_mtrl_3.spriteName = row_result._spritename;
             lb_mtrl_1.text = MFUtil.Translation(row_1._name);
             lb_mtrl_2.text = MFUtil.Translation(row_2._name);
             lb_mtrl_3.text = MFUtil.Translation(row_result._name);
@@ -857,17 +857,17 @@ public class UIContentUnitInfo : UiForm
             if(row_1._id == row_2._id && !is_exist_recipe && row_1._id == TargetUnit.OrgID)
             {
                 lb_mtrl_1.color = Color.yellow;
-                has_mtrl_1.color = Color.white;
+                icon_mtrl_1.color = Color.white;
             }
             else
             {
                 lb_mtrl_1.color = is_exist_1 ? Color.yellow : Color.gray;
-                has_mtrl_1.color = is_exist_1 ? Color.white : Color.gray;
+                icon_mtrl_1.color = is_exist_1 ? Color.white : Color.gray;
             }
 
 
             lb_mtrl_2.color = is_exist_2 ? Color.yellow : Color.gray;
-            has_mtrl_2.color = is_exist_2 ? Color.white : Color.gray;
+            icon_mtrl_2.color = is_exist_2 ? Color.white : Color.gray;
          
             lb_mtrl_3.color = Color.white;
 
