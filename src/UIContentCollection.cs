@@ -88,7 +88,7 @@ public class UIContentCollection : UiForm
         int all_anchormutants_count = GoogleFu.MFUnit.Instance.Rows.Count(e => e._team == (int)MFDefine.UNIT_TEAM.ANCHORMUTANT && e._ismutant == true);
         List<GoogleFu.MFUnitRow> collected_unit_datas = GoogleFu.MFUnit.Instance.Rows.Where(e => e._ismutant == true && player_info.PlayerMutants.Exists(d => d.MutantID == e._id)).ToList();
         // Example: 3 owned out of 12 gives 25.0 after the "N1" format.
-        float collect_rate = all_anchormutants_count == 0 ? 0f : ((float)collected_unit_datas.Count(e => e._team == (int)MFDefine.UNIT_TEAM.ANCHORMUTANT) / (float)all_anchormutants_count) * 100.0f;
+        float collect_rate = all_anchormutants_count == 0 ? 0f : ((float)collected_unit_datas.Count(e => e._team == (int)MFDefine.UNIT_TEAM.ANCHORMUTANT) / all_anchormutants_count) * 100.0f;
 
         LbTitle.text = MFUtil.Translation("MUTANT_COLLECTION");
         LbDesc.text = MFUtil.Translation("DESCRIPTION") + " : " + MFUtil.Translation("COLLECTION_DESC_TEXT");

@@ -103,7 +103,7 @@ public class UIContentDifficulty : UiForm
             return;
         }
 
-        int game_level = (int)PlayerManager.PlayerAsset.MaxGameLevel;
+        int game_level = PlayerManager.PlayerAsset.MaxGameLevel;
 
         // These compare against the enum's numeric values, so the enum order has to match the
         // unlock order.

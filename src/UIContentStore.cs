@@ -36,8 +36,8 @@ public class UIContentStore : UiForm {
         MakeButton("Btn_Test", OnTestBtnClicked);
 
 
-        ListItemPrefab = (Object) Resources.Load("UI/ListItems/LI_Store");
-        ListItemExchange = (Object)Resources.Load("UI/ListItems/LI_Exchange");
+        ListItemPrefab = Resources.Load("UI/ListItems/LI_Store");
+        ListItemExchange = Resources.Load("UI/ListItems/LI_Exchange");
 	}
 
     void OnTestBtnClicked() {
