@@ -60,7 +60,7 @@ public class UIContentGemMenu : UiForm
         var gem_name_str = MFUtil.GetTranslatedGemGradeString((MFDefine.GEM_GRADE)TargetGem.Description._grade) + MFUtil.Translation(TargetGem.Description._name);
         // A sell price type of 3 is shown as soul stones; every other type is shown as coins. "N0"
         // adds group separators, so 12000 reads as "12,000".
-        var price_str = TargetGem.Description._sellpriceamount.ToString("N0") + " " + ((TargetGem.Description._sellpricetype == 3) ? MFUtil.Translation("SOUL_STONE") : MFUtil.Translation("COIN"));
+        var price_str = TargetGem.Description._sellpriceamount.ToString("N0") + " " + ((TargetGem.Description._sellpricetype == (int)MFDefine.PRICE_TYPE.SOUL_STONE) ? MFUtil.Translation("SOUL_STONE") : MFUtil.Translation("COIN"));
         // Selling only happens from OnConfirmSell; declining the popup leaves the gem and this
         // menu untouched.
         UIManager.instance.ShowPopupMessage(MFUtil.Translation("SELL_CONFIRM_MESSAGE", gem_name_str, price_str), OnConfirmSell, null);

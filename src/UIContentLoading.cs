@@ -117,7 +117,7 @@ public class UIContentLoading : UiForm
         }    
 
         // Change state.
-        if(NextState != GameManager.instance.GameState && NextState != 0)
+        if(NextState != GameManager.instance.GameState && NextState != GameManager.GAME_STATE.INVALID)
         {
             // The state changes only when it differs from the current one and is not the enum's
             // zero value.

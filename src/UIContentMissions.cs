@@ -114,8 +114,8 @@ public class UIContentMissions : UiForm
 
 			// Missions of type 10 or 11 are never listed. They also do not consume a pooled row,
 			// which is why li_idx is tracked apart from i.
-			if (mission_data.MissionRow._missiontype == 10 ||
-				mission_data.MissionRow._missiontype == 11) {
+			if (mission_data.MissionRow._missiontype == (int)MFDefine.MISSION_TYPE.FAIL_COUNT ||
+				mission_data.MissionRow._missiontype == (int)MFDefine.MISSION_TYPE.SUCCESS_COUNT) {
 				continue;
 			}
 
