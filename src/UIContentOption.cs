@@ -236,9 +236,7 @@ public class UIContentOption : UiForm
         // Translation handler reads the new language.
         MFDefine.Language = PlayerManager.PlayerAsset.Language;
 
-		Camera uiCamera = MFUtil.GetUICamera();
-
-		uiCamera.BroadcastMessage("Translation");
+		MFUtil.GetUICamera().BroadcastMessage("Translation");
 
         // Copies the collection into a list first, so a RefreshUI that opens or closes forms
         // cannot change it during iteration.

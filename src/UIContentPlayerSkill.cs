@@ -165,11 +165,9 @@ public class UIContentPlayerSkill : UiForm {
                 else
                     remain_time_seconds = SkillData.RemainTime;
 
-                string text_show = remain_time >= 1 ? 
+                LbRemainTime.text = remain_time >= 1 ? 
                         remain_time.ToString("N0") + " m"
                          : remain_time_seconds.ToString("N0") + " s";
-                        
-                LbRemainTime.text = text_show;
             }
 
             bool IsEnable = IsEnableUse();            
@@ -198,22 +196,19 @@ public class UIContentPlayerSkill : UiForm {
             UIButton btn = MakeButton("Btn_Skill" + i);
             UILabel lb = MFUtil.MakeLabel(btn.gameObject, "Label");
             btn.gameObject.SetActive(true);
-            PlayerSkillContainer skill_container = new PlayerSkillContainer((MFDefine.PLAYER_SKILL)i, btn, lb);            
-            SkillContainers.Add(skill_container);
+            SkillContainers.Add(new PlayerSkillContainer((MFDefine.PLAYER_SKILL)i, btn, lb));
         }
     }
 
     void OnEnable() {
         for (int i = 0; i < SkillContainers.Count; ++i) {
-            PlayerSkillContainer skill_container = SkillContainers[i];
-            skill_container.Translation();
+            SkillContainers[i].Translation();
         }
     }
 
     public void UpdateSkill() {        
         for (int i = 0; i < SkillContainers.Count; ++i) {
-            PlayerSkillContainer skill_container = SkillContainers[i];
-            skill_container.Update();
+            SkillContainers[i].Update();
         }
     }
 }

@@ -71,8 +71,7 @@ public class UIContentTouchGuide : UiForm
 		}
 
 		FirstTouchPoint = MFUtil.GetTouchPoint();
-		Vector3 touch_3dpoint = MFUtil.GetTouchPoint3DUI();
-		transform.position = touch_3dpoint;
+		transform.position = MFUtil.GetTouchPoint3DUI();
 
 		// Shifts the panel toward the screen centre: a touch at the left edge puts it +250 right,
 		// and at the right edge -250. Example: ratio 0.5 gives 0.
@@ -101,8 +100,7 @@ public class UIContentTouchGuide : UiForm
 			return;
 		}
 
-		Vector2 current_point = MFUtil.GetTouchPoint();
-		if (Vector2.Distance(FirstTouchPoint, current_point) >= CloseDistance)
+		if (Vector2.Distance(FirstTouchPoint, MFUtil.GetTouchPoint()) >= CloseDistance)
 		{
 			Close();
 		}
