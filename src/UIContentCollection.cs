@@ -160,12 +160,12 @@ public class UIContentCollection : UiForm
             btn_levelup.onClick.Clear();
             btn_levelup.isEnabled = is_upgradable;
 
-            UILabel lb_soulstone_price = MFUtil.MakeLabel(go, "Lb_Upgrade");
+            UILabel lb_upgrade = MFUtil.MakeLabel(go, "Lb_Upgrade");
             UILabel lb_price = MFUtil.MakeLabel(go, "Lb_CoinPrice");
             lb_price.text = is_max_level ? string.Empty : level_row.LevelDataRow._leveluppriceamount.ToString("N0");
             if (is_upgradable == true)
             {
-                lb_soulstone_price.text = MFUtil.Translation("UPGRADE");
+                lb_upgrade.text = MFUtil.Translation("UPGRADE");
                 EventDelegate.Add(btn_levelup.onClick, delegate()
                                   {
                     // The price is captured at build time. OnConfirmLevelUp checks the balance
@@ -175,11 +175,11 @@ public class UIContentCollection : UiForm
             }
             else if (is_max_level == true)
             {
-                lb_soulstone_price.text = "MAX";
+                lb_upgrade.text = "MAX";
             }
             else if (is_enough_soulstone == false)
             {
-                lb_soulstone_price.text = MFUtil.Translation("LOW_SOULSTONE");
+                lb_upgrade.text = MFUtil.Translation("LOW_SOULSTONE");
             }
         }
 
@@ -238,8 +238,8 @@ public class UIContentCollection : UiForm
                 continue;
             }
 
-            var spwaned = UnitManager.instance.SpawnUnit(unitbase.ID, mutant_data.MutantLevel, unitbase.Team);
-            spwaned.transform.position = unitbase.transform.position;
+            var spawned = UnitManager.instance.SpawnUnit(unitbase.ID, mutant_data.MutantLevel, unitbase.Team);
+            spawned.transform.position = unitbase.transform.position;
 
             ResourceLoader.QuickInstantiate("Effect/Old/fx_level_up", unitbase.transform.position, Quaternion.Euler(Vector3.forward * UnityEngine.Random.Range(0f, 360f)));
 
