@@ -131,13 +131,13 @@ public class UIContentMixGem : UiForm
         for (int i = 0; i < 6; ++i)
         {
             GradeMenuNameLbs[i].text = MFUtil.GetTranslatedGemGradeString((MFDefine.GEM_GRADE)i);
-            var game_gem_cnt = PlayerManager.PlayerAsset.PlayerGems.Count(e => 
+            var free_gem_cnt = PlayerManager.PlayerAsset.PlayerGems.Count(e => 
             {
                 // Counts only gems that have an empty UnitOrgID, can be equipped, and match this
                 // tab's grade.
                 return e.UnitOrgID == string.Empty && e.Description._isenableequip && e.Description._grade == i;
             });
-            GradeMenuCountLbs[i].text = game_gem_cnt.ToString("N0");
+            GradeMenuCountLbs[i].text = free_gem_cnt.ToString("N0");
         }
 
         // Filters recipes by the grade of the result gem, which is looked up through the recipe
@@ -178,13 +178,13 @@ public class UIContentMixGem : UiForm
             var ply_gem_mtrl_1_cnt = PlayerManager.PlayerAsset.GetGemCount(mtrl_row_1);
             var ply_gem_mtrl_2_cnt = PlayerManager.PlayerAsset.GetGemCount(mtrl_row_2);
 
-            int out_invalid_mtrl1_cnt = ply_gem_mtrl_1_cnt;
-            int out_invalid_mtrl2_cnt = ply_gem_mtrl_2_cnt;
+            int usable_mtrl1_cnt = ply_gem_mtrl_1_cnt;
+            int usable_mtrl2_cnt = ply_gem_mtrl_2_cnt;
 
             int result_gem_cnt = PlayerManager.PlayerAsset.GetGemCount(result_row);
 
-            MFUtil.MakeLabel(item, "Lb_Current_1").text = out_invalid_mtrl1_cnt.ToString("N0");
-            MFUtil.MakeLabel(item, "Lb_Current_2").text = out_invalid_mtrl2_cnt.ToString("N0");
+            MFUtil.MakeLabel(item, "Lb_Current_1").text = usable_mtrl1_cnt.ToString("N0");
+            MFUtil.MakeLabel(item, "Lb_Current_2").text = usable_mtrl2_cnt.ToString("N0");
             MFUtil.MakeLabel(item, "Lb_Current_3").text = result_gem_cnt.ToString("N0");
 
             // When both materials are the same gem, the second slot only gets what is left after
@@ -192,10 +192,10 @@ public class UIContentMixGem : UiForm
             // 2/3 and the mix is not allowed.
             if (mtrl_row_1._id == mtrl_row_2._id)
             {
-                out_invalid_mtrl2_cnt -= row._countmtrl1;
+                usable_mtrl2_cnt -= row._countmtrl1;
 
-                if (out_invalid_mtrl2_cnt < 0)
-                    out_invalid_mtrl2_cnt = 0;
+                if (usable_mtrl2_cnt < 0)
+                    usable_mtrl2_cnt = 0;
             }
 
             // Caps the displayed count at the requirement, so the label reads "3/3" rather than
@@ -203,19 +203,19 @@ public class UIContentMixGem : UiForm
             if (ply_gem_mtrl_1_cnt > row._countmtrl1)
                 ply_gem_mtrl_1_cnt = row._countmtrl1;
 
-            if (out_invalid_mtrl2_cnt > row._countmtrl2)
-                out_invalid_mtrl2_cnt = row._countmtrl2;
+            if (usable_mtrl2_cnt > row._countmtrl2)
+                usable_mtrl2_cnt = row._countmtrl2;
 
             UILabel lb_cnt_1 = MFUtil.MakeLabel(item, "Lb_Cnt_1");
             UILabel lb_cnt_2 = MFUtil.MakeLabel(item, "Lb_Cnt_2");
             UILabel lb_cnt_3 = MFUtil.MakeLabel(item, "Lb_Cnt_3");
 
             lb_cnt_1.text = ply_gem_mtrl_1_cnt + "/" + row._countmtrl1.ToString("N0");
-            lb_cnt_2.text = out_invalid_mtrl2_cnt + "/" + row._countmtrl2.ToString("N0");
+            lb_cnt_2.text = usable_mtrl2_cnt + "/" + row._countmtrl2.ToString("N0");
             lb_cnt_3.text = result_gem_cnt.ToString("N0");
 
             bool is_enough_gem_1 = ply_gem_mtrl_1_cnt >= row._countmtrl1;
-            bool is_enough_gem_2 = out_invalid_mtrl2_cnt >= row._countmtrl2;
+            bool is_enough_gem_2 = usable_mtrl2_cnt >= row._countmtrl2;
 
             lb_cnt_1.color = is_enough_gem_1 ? Color.yellow : Color.gray;
             lb_cnt_2.color = is_enough_gem_2 ? Color.yellow : Color.gray;
