@@ -158,15 +158,15 @@ public class UIContentPlayerSkill : UiForm {
             if(SkillData.RemainTime <= 0)
                 LbRemainTime.text = string.Empty;
             else {
-                float remain_time = Mathf.Floor(SkillData.RemainTime / 60);
+                float remain_minutes = Mathf.Floor(SkillData.RemainTime / 60);
                 float remain_time_seconds = 0;
-                if (remain_time > 1)
-                    remain_time_seconds = SkillData.RemainTime - (60 * remain_time);
+                if (remain_minutes > 1)
+                    remain_time_seconds = SkillData.RemainTime - (60 * remain_minutes);
                 else
                     remain_time_seconds = SkillData.RemainTime;
 
-                LbRemainTime.text = remain_time >= 1 ? 
-                        remain_time.ToString("N0") + " m"
+                LbRemainTime.text = remain_minutes >= 1 ? 
+                        remain_minutes.ToString("N0") + " m"
                          : remain_time_seconds.ToString("N0") + " s";
             }
 
