@@ -67,11 +67,11 @@ public class UIContentMissions : UiForm
         // again before the list is rebuilt.
         activated_btns.ForEach(e => e.isEnabled = false);
 
-        bool is_bonus = mission_data.FinishMission();
+        bool is_finished = mission_data.FinishMission();
 
         // The list is redrawn only when FinishMission returns true; otherwise the buttons stay
         // disabled until something else refreshes.
-        if (is_bonus == true)
+        if (is_finished == true)
         {
             SoundManager.PlayMixMutantSnd();
             RefreshUINextTick();
