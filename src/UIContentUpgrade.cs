@@ -397,9 +397,9 @@ public class UIContentUpgrade : UiForm
 			if (enough_stage)
 				enough_cost = PlayerManager.IsEnoughCoin(row._upgradepricecoin);
             Btn_PlayerSkills[i].isEnabled = enough_cost && enough_stage;
-            var lb2 = MFUtil.MakeLabel(Btn_PlayerSkills[i].gameObject, "Lb_BtnUpgrade");
-            lb2.text = MFUtil.Translation("UPGRADE");
-            lb2.color = (enough_cost && enough_stage) ? Color.white : Color.gray;
+            var lb_btn_upgrade = MFUtil.MakeLabel(Btn_PlayerSkills[i].gameObject, "Lb_BtnUpgrade");
+            lb_btn_upgrade.text = MFUtil.Translation("UPGRADE");
+            lb_btn_upgrade.color = (enough_cost && enough_stage) ? Color.white : Color.gray;
             MFUtil.FindObject(Btn_PlayerSkills[i].gameObject, "RootPrice").SetActive(enough_stage);
 
             Lb_PlayerSkillLock[i].text = (enough_stage) ? string.Empty : MFUtil.Translation("LOCK");
