@@ -128,7 +128,7 @@ public class UIContentEquipGem : UiForm
 
         // The gem actually equipped is read fresh from the player data, separately from the
         // selected EquipGem.
-        PlayerManager.PlayerGem equip_gem = PlayerManager.PlayerAsset.GetEquipGem(TargetUnit.OrgID);
+        PlayerManager.PlayerGem equipped_gem = PlayerManager.PlayerAsset.GetEquipGem(TargetUnit.OrgID);
 
         LbEquipGemName.text = EquipGem == null ? string.Empty : MFUtil.Translation(EquipGem.Description._name);
         IconEquipGem.spriteName = EquipGem == null ? "empty" : EquipGem.Description._spritename;
@@ -153,11 +153,11 @@ public class UIContentEquipGem : UiForm
             // row still appears even when no spare copy exists.
             var count = PlayerManager.PlayerAsset.GetGemCount(table_row, false);
 
-            if (equip_gem == null)
+            if (equipped_gem == null)
             {
                 
             }
-            else if (table_row._id == equip_gem.ID)
+            else if (table_row._id == equipped_gem.ID)
             {
                 ++count;
                 is_equiped = true;
