@@ -67,11 +67,11 @@ public class UIContentMissions : UiForm
         // again before the list is rebuilt.
         activated_btns.ForEach(e => e.isEnabled = false);
 
-        bool is_bonus = mission_data.FinishMission();
+        bool is_finished = mission_data.FinishMission();
 
         // The list is redrawn only when FinishMission returns true; otherwise the buttons stay
         // disabled until something else refreshes.
-        if (is_bonus == true)
+        if (is_finished == true)
         {
             SoundManager.PlayMixMutantSnd();
             RefreshUINextTick();
@@ -114,8 +114,8 @@ public class UIContentMissions : UiForm
 
 			// Missions of type 10 or 11 are never listed. They also do not consume a pooled row,
 			// which is why li_idx is tracked apart from i.
-			if (mission_data.MissionRow._missiontype == 10 ||
-				mission_data.MissionRow._missiontype == 11) {
+			if (mission_data.MissionRow._missiontype == (int)MFDefine.MISSION_TYPE.FAIL_COUNT ||
+				mission_data.MissionRow._missiontype == (int)MFDefine.MISSION_TYPE.SUCCESS_COUNT) {
 				continue;
 			}
 

@@ -158,18 +158,16 @@ public class UIContentPlayerSkill : UiForm {
             if(SkillData.RemainTime <= 0)
                 LbRemainTime.text = string.Empty;
             else {
-                float remain_time = Mathf.Floor(SkillData.RemainTime / 60);
+                float remain_minutes = Mathf.Floor(SkillData.RemainTime / 60);
                 float remain_time_seconds = 0;
-                if (remain_time > 1)
-                    remain_time_seconds = SkillData.RemainTime - (60 * remain_time);
+                if (remain_minutes > 1)
+                    remain_time_seconds = SkillData.RemainTime - (60 * remain_minutes);
                 else
                     remain_time_seconds = SkillData.RemainTime;
 
-                string text_show = remain_time >= 1 ? 
-                        remain_time.ToString("N0") + " m"
+                LbRemainTime.text = remain_minutes >= 1 ? 
+                        remain_minutes.ToString("N0") + " m"
                          : remain_time_seconds.ToString("N0") + " s";
-                        
-                LbRemainTime.text = text_show;
             }
 
             bool IsEnable = IsEnableUse();            
@@ -198,22 +196,19 @@ public class UIContentPlayerSkill : UiForm {
             UIButton btn = MakeButton("Btn_Skill" + i);
             UILabel lb = MFUtil.MakeLabel(btn.gameObject, "Label");
             btn.gameObject.SetActive(true);
-            PlayerSkillContainer skill_container = new PlayerSkillContainer((MFDefine.PLAYER_SKILL)i, btn, lb);            
-            SkillContainers.Add(skill_container);
+            SkillContainers.Add(new PlayerSkillContainer((MFDefine.PLAYER_SKILL)i, btn, lb));
         }
     }
 
     void OnEnable() {
         for (int i = 0; i < SkillContainers.Count; ++i) {
-            PlayerSkillContainer skill_container = SkillContainers[i];
-            skill_container.Translation();
+            SkillContainers[i].Translation();
         }
     }
 
     public void UpdateSkill() {        
         for (int i = 0; i < SkillContainers.Count; ++i) {
-            PlayerSkillContainer skill_container = SkillContainers[i];
-            skill_container.Update();
+            SkillContainers[i].Update();
         }
     }
 }
