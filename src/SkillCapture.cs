@@ -60,12 +60,7 @@ public class SkillCapture : SkillBase {
             // Captured units are dragged toward this anchor, which removes itself after 5 seconds.
             var dummy = new GameObject("CAPTURE_DUMMY");
             dummy.AddComponent<InvokeDestroy>().LifeTime = 5f;
-            if (Owner.Team == MFDefine.TEAM.FRIEND)
-                dummy.transform.position = Owner.transform.position;
-            else
-            {
-                dummy.transform.position = Owner.transform.position;
-            }
+            dummy.transform.position = Owner.transform.position;
             target_unit.Stun(Row._stunduration);
             var logic_move = target_unit.LogicTranslation as MoveDrag;
             if (logic_move == null)
